@@ -112,7 +112,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 // Returns -1 without touching the table while another AboutApp sync has set the
                 // flag and its recorded start time is recent by this check. The skipped sync is
                 // logged.
-                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrAboutAppRecentSyncStartTime)).Minutes < 30)
+                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrAboutAppRecentSyncStartTime)).TotalMinutes < 30)
                 {
                     LogAppException.Add(dbPath, "AboutAppDB", "Avoided db lock", "SyncItems", "Flag -- > " + Constants.dblckIsAboutAppSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrAboutAppRecentSyncStartTime);
                     return -1;

@@ -393,7 +393,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 // Returns -1 without any fetch while another sync of this table has set the shared
                 // flag and its start time is recent by this check. SyncItemsIndex and SyncItems
                 // use the same flag, so each also keeps the other out.
-                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrAcquipediaRecentSyncStartTime)).Minutes < 30)
+                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrAcquipediaRecentSyncStartTime)).TotalMinutes < 30)
                 {
                     LogAppException.Add(dbPath, "AcquipediaDB", "Avoided db lock", "SyncItemsIndex", "Flag -- > " + Constants.dblckIsAcquipediaSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrAcquipediaRecentSyncStartTime);
                     return -1;
@@ -482,7 +482,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             //Avoid DB lock	
             if (Constants.dblckIsAcquipediaSyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrAcquipediaRecentSyncStartTime))
             {
-                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrAcquipediaRecentSyncStartTime)).Minutes < 30)
+                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrAcquipediaRecentSyncStartTime)).TotalMinutes < 30)
                 {
                     LogAppException.Add(dbPath, "AcquipediaDB", "Avoided db lock", "SyncItems", "Flag -- > " + Constants.dblckIsAcquipediaSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrAcquipediaRecentSyncStartTime);
                     return -1;

@@ -114,10 +114,6 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 // both in the current culture.
                 Constants.dblckStrAnnouncementRecentSyncStartTime = DateTime.Now.ToString();
 
-                // The wipe happens before the fetch, so a failed fetch or parse leaves the table
-                // empty.
-                await DeleteAllItems();
-                
                 List<AnnouncementJsonItem> RecentDeviceDailyScheduleJSONItems;
                 try
                 {
@@ -125,6 +121,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     
                     if (RecentDeviceDailyScheduleJSONItems != null)
                     {
+                        // Wiped only once the new list is in hand, so a failed fetch keeps the old rows.
+                        await DeleteAllItems();
                         int SequenceNumber = 0;
                         foreach (var item in RecentDeviceDailyScheduleJSONItems)
                         {

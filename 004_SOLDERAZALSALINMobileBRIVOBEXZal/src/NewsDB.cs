@@ -111,13 +111,12 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         public Task<int> PurgeOldItems(string NewsFilterTitle)
         {
             // Sync state lives in static fields on Constants. The start time is stored as a
-            // local-culture string and parsed back here. Only the minutes component of the elapsed
-            // TimeSpan is compared.
+            // local-culture string and parsed back here.
             if (Constants.dblckIsNewsSyncInProgress && !String.IsNullOrEmpty(Constants.dblckStrNewsRecentSyncStartTime))
             {
                 TimeSpan ts = DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrNewsRecentSyncStartTime));
 
-                if (ts.Minutes < 30)
+                if (ts.TotalMinutes < 30)
                 {
                     LogAppException.Add(dbPath, "NewsDB", "Avoided db lock", "PurgeOldItems", "Flag -- > " + Constants.dblckIsNewsSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrNewsRecentSyncStartTime);
                     // -1 means the purge was skipped because another sync holds the flag. 0 is
@@ -261,7 +260,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     TimeSpan ts = DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrNewsRecentSyncStartTime));
 
-                    if (ts.Minutes < 30)
+                    if (ts.TotalMinutes < 30)
                     {
                         LogAppException.Add(dbPath, "NewsDB", "Avoided db lock", "SyncZALSALINNews", "Flag -- > " + Constants.dblckIsNewsSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrNewsRecentSyncStartTime);
                         // This returns -1 for the whole sync and abandons the remaining channels.
@@ -499,7 +498,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     TimeSpan ts = DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrNewsRecentSyncStartTime));
 
-                    if (ts.Minutes < 30)
+                    if (ts.TotalMinutes < 30)
                     {
                         LogAppException.Add(dbPath, "NewsDB", "Avoided db lock", "GetNotificationNews_REST", "Flag -- > " + Constants.dblckIsNewsSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrNewsRecentSyncStartTime);
                         return ni;
@@ -629,7 +628,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 TimeSpan ts = DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrNewsRecentSyncStartTime));
 
-                if (ts.Minutes < 30)
+                if (ts.TotalMinutes < 30)
                 {
                     LogAppException.Add(dbPath, "NewsDB", "Avoided db lock", "GetNotificationNews_REST", "Flag -- > " + Constants.dblckIsNewsSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrNewsRecentSyncStartTime);
                     return ni;

@@ -250,7 +250,9 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     }
                     catch (Exception ex) { }
                 }
-                // Courses and classrooms are saved again for every current location on every run.
+                // Courses and classrooms are cleared and saved again for every current location on
+                // every run, also when the POI fetch failed and the delete above did not run.
+                await AsyncDB.ExecuteAsync("Delete from POI where POIType <> ?", Constants.POIOthers);
                 foreach (Location lctn in Locations)
                 {
 

@@ -124,7 +124,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 if (!String.IsNullOrEmpty(Constants.dblckStrResourceRecentSyncStartTime))
                 {
-                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrResourceRecentSyncStartTime)).Minutes < 30)
+                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrResourceRecentSyncStartTime)).TotalMinutes < 30)
                     {
                         LogAppException.Add(this.dbPath, "ResourceDB", "Avoided db lock", "SyncItems",
                             "Flag -- > " + Constants.dblckIsResourceSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrResourceRecentSyncStartTime);

@@ -142,7 +142,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 if (!String.IsNullOrEmpty(Constants.dblckStrScheduleRecentSyncStartTime))
                 {
-                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrScheduleRecentSyncStartTime)).Minutes < 30)
+                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrScheduleRecentSyncStartTime)).TotalMinutes < 30)
                     {
                         LogAppException.Add(this.dbPath, "ScheduleDB", "Avoided db lock", "SyncItems",
                             "Flag -- > " + Constants.dblckIsScheduleSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrScheduleRecentSyncStartTime);

@@ -107,7 +107,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 // call is logged.
                 if (!String.IsNullOrEmpty(Constants.dblckStrSystemInformationRecentSyncStartTime))
                 {
-                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrSystemInformationRecentSyncStartTime)).Minutes < 30)
+                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrSystemInformationRecentSyncStartTime)).TotalMinutes < 30)
                     {
                         LogAppException.Add(this.dbPath, "SystemInformationDB", "Avoided db lock", "SyncItems",
                             "Flag -- > " + Constants.dblckIsSystemInformationSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrSystemInformationRecentSyncStartTime);

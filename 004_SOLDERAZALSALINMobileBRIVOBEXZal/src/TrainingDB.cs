@@ -118,7 +118,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 if (!String.IsNullOrEmpty(Constants.dblckStrTrainingRecentSyncStartTime))
                 {
-                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrTrainingRecentSyncStartTime)).Minutes < 30)
+                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrTrainingRecentSyncStartTime)).TotalMinutes < 30)
                     {
                         LogAppException.Add(this.dbPath, "TrainingDB", "Avoided db lock", "SyncItems",
                             "Flag -- > " + Constants.dblckIsTrainingSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrTrainingRecentSyncStartTime);

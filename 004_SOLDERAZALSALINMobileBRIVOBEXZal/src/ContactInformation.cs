@@ -1,0 +1,22 @@
+using System;
+using SQLite;
+
+namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
+{
+    /// <summary>
+    /// A contact entry of a location.
+    /// </summary>
+    public class ContactInformation
+    {
+        [PrimaryKey]
+        public int ID { get; set; }
+        public string Title { get; set; }
+        public int SequenceNumber { get; set; }
+        public string Tag { get; set; }
+        public string Content { get; set; }
+        public string ContactGroup { get; set; }
+        public string Location { get; set; }
+        public int IsNew { get; set; }
+        public int IsDelete { get; set; }
+    }
+}
