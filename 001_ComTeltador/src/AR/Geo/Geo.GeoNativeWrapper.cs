@@ -50,7 +50,7 @@ namespace Com.Teltador.AR.Geo {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public GeoNativeWrapper ()
+		public unsafe GeoNativeWrapper ()
 			: base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A subclass or the runtime may already have attached a Java object; creating another
@@ -68,7 +68,7 @@ namespace Com.Teltador.AR.Geo {
 			}
 		}
 
-		public static bool IsLookingDown {
+		public static unsafe bool IsLookingDown {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.geo']/class[@name='GeoNativeWrapper']/method[@name='IsLookingDown' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("IsLookingDown", "()Z", "GetIsLookingDownHandler")]
 			get {

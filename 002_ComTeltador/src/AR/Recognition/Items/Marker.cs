@@ -1,0 +1,13 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Teltador.AR.Recognition.Items {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.teltador.ar.recognition.items']/class[@name='Marker']"
+	[global::Android.Runtime.Register ("com/teltador/ar/recognition/items/Marker", DoNotGenerateAcw=true)]
+	public partial class Marker : global::Java.Lang.Object {
+
+		protected Marker (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
