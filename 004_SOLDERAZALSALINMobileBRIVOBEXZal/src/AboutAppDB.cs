@@ -17,7 +17,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         private readonly SQLiteAsyncConnection AsyncDB;
         private readonly SQLiteConnection SyncDB;
         private string dbPath;
-        SafeHandle handle = new SafeFileHandle(IntPtr.Zero, true);
+        SafeHandle handle = new SafeFileHandle(IntPtr.Zero, false);
         private bool disposed = false;
 
         public AboutAppDB(string DBPath)

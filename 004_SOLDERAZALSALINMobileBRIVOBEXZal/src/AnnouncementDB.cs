@@ -168,7 +168,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         #region IDisposable Support
         private bool disposed = false; // To detect redundant calls
 
-        private SafeHandle handle = new Microsoft.Win32.SafeHandles.SafeFileHandle(IntPtr.Zero, true); // other managed resource this class uses.
+        private SafeHandle handle = new Microsoft.Win32.SafeHandles.SafeFileHandle(IntPtr.Zero, false); // other managed resource this class uses.
 
         public void Dispose()
         {

@@ -23,7 +23,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
 		// Instantiate a SafeHandle instance.
 		System.Runtime.InteropServices.SafeHandle handle =
-			new SafeFileHandle(IntPtr.Zero, true);
+			new SafeFileHandle(IntPtr.Zero, false);
 
 		// Flag: Has Dispose already been called?
 		bool disposed = false;

@@ -16,7 +16,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
         readonly SQLiteConnection SyncDB;
         private string dbPath;
-        System.Runtime.InteropServices.SafeHandle handle = new SafeFileHandle(IntPtr.Zero, true);
+        System.Runtime.InteropServices.SafeHandle handle = new SafeFileHandle(IntPtr.Zero, false);
         bool disposed = false;
 
         public GateInfoDB(string DBPath)

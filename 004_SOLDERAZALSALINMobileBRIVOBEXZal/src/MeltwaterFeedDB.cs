@@ -214,7 +214,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
         //SafeHandle is crated to safely dispose when 
         //finalizer is running or application terminates abruptly. 
-        SafeHandle handle = new SafeFileHandle(IntPtr.Zero, true);
+        SafeHandle handle = new SafeFileHandle(IntPtr.Zero, false);
 
         bool disposed = false;
 

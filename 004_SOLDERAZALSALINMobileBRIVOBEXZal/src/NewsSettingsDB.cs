@@ -234,7 +234,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         //A- SPECIAL METHODs: to FIX undisposed object error i.e for Dispose Core functionality
         private bool disposed = false; ////To detect redundant calls
 
-        System.Runtime.InteropServices.SafeHandle handle = new Microsoft.Win32.SafeHandles.SafeFileHandle(IntPtr.Zero, true);
+        System.Runtime.InteropServices.SafeHandle handle = new Microsoft.Win32.SafeHandles.SafeFileHandle(IntPtr.Zero, false);
         public void Dispose()
         {
             Dispose(true);  //Dispose of resources held by this instance.

@@ -205,7 +205,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         #region IDisposable implementation
 
         bool disposed;
-        readonly SafeHandle handle = new SafeFileHandle(IntPtr.Zero, true);
+        readonly SafeHandle handle = new SafeFileHandle(IntPtr.Zero, false);
 
         public void Dispose()
         {

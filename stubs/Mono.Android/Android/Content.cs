@@ -27,7 +27,7 @@ namespace Android.Content
         public PackageManager PackageManager { get; } = new PackageManager();
         public string PackageName => AndroidHost.PackageName;
 
-        public void StartActivity(Intent intent) => AndroidHost.StartActivity(this, intent);
+        public void StartActivity(Intent intent) => AndroidHost.StartActivity(intent);
         public void StartActivity(Type type) => StartActivity(new Intent(this, type));
         public Drawable GetDrawable(int id) => Resources.GetDrawable(id);
 

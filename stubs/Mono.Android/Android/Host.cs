@@ -34,7 +34,7 @@ namespace Android.App
         public static string VersionName { get; private set; }
         /// <summary>The device's screen; set it before Start.</summary>
         public static DisplayMetrics Display { get; } = new DisplayMetrics { WidthPixels = 1080, HeightPixels = 1920, Density = 2.625f, DensityDpi = 420 };
-        /// <summary>Seconds the speech engine takes per utterance.</summary>
+        /// <summary>How long the speech engine takes to speak one utterance.</summary>
         public static TimeSpan SpeechTime { get; set; } = TimeSpan.FromMilliseconds(50);
 
         public static readonly List<Intent> Intents = new List<Intent>();
@@ -237,7 +237,7 @@ namespace Android.App
         static void Crash(Exception e)
         {
             Record(Crashes, e);
-            Console.Error.WriteLine("E/AndroidRuntime: " + e);
+            System.Diagnostics.Trace.WriteLine("E/AndroidRuntime: " + e);
         }
 
         static void Loop()
@@ -257,7 +257,7 @@ namespace Android.App
             }
         }
 
-        internal static void StartActivity(Context context, Intent intent)
+        internal static void StartActivity(Intent intent)
         {
             if (intent.ActivityType == null)
                 Record(Intents, intent);

@@ -1,5 +1,5 @@
 // Stands in for Android's android.net, android.os, android.util, android.provider, android.preference and android.text
-// as Xamarin.Android exposes them, and gives the namespaces the app only imports a type each.
+// as Xamarin.Android exposes them, and gives Android.Media and Android.Support.V4.Content (only imported by the app) a type each.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -39,11 +39,12 @@ namespace Android.OS
 
 namespace Android.Util
 {
+    /// <summary>Logcat is the trace output (System.Diagnostics.Trace listeners).</summary>
     public static class Log
     {
         public static int Debug(string tag, string msg)
         {
-            Console.Error.WriteLine("D/" + tag + ": " + msg);
+            System.Diagnostics.Trace.WriteLine("D/" + tag + ": " + msg);
             return 0;
         }
     }
@@ -145,12 +146,5 @@ namespace Android.Support.V4.Content
     public partial class ContextCompat : Java.Lang.Object
     {
         ContextCompat() { }
-    }
-}
-
-namespace Java.IO
-{
-    public interface ISerializable : Android.Runtime.IJavaObject
-    {
     }
 }

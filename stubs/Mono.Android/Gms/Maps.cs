@@ -24,6 +24,9 @@ namespace Android.Gms.Maps
 
         public MapView(Context context) : base(context) { }
 
+        /// <summary>The view's map, for the device.</summary>
+        public GoogleMap Map => map;
+
         public void OnCreate(Bundle savedInstanceState) { }
 
         public void GetMapAsync(IOnMapReadyCallback callback) => AndroidHost.Post(() => callback.OnMapReady(map));
