@@ -35,6 +35,9 @@ namespace ListServer
 
         public string Root { get; }
 
+        /// <summary>While true every request fails (the connection drops before the body), as with no network.</summary>
+        public bool Offline { get; set; }
+
         public List<Received> Posts
         {
             get { lock (posts) return new List<Received>(posts); }
@@ -96,6 +99,13 @@ namespace ListServer
         void Handle(HttpListenerContext context)
         {
             var response = context.Response;
+            if (Offline)
+            {
+                // HttpListener still sends the headers on Abort: promise a byte that never comes, so the request fails.
+                response.ContentLength64 = 1;
+                response.Abort();
+                return;
+            }
             try
             {
                 string raw = context.Request.RawUrl;
