@@ -3,7 +3,7 @@
 // POST. Served over plain HttpListener on 127.0.0.1 from a data directory:
 //   <dataDir>/lists/<List title>.json   a JSON array of items
 //   <dataDir>/files/<path>              any other GET (tried as <path>, <path>.json, <path>.html)
-// "{server}" in a list or text file is replaced by Root.
+// "{server}" in a list or text file is replaced by Root, "{today}" by the current UTC date (yyyy-MM-dd).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +34,11 @@ namespace ListServer
         readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 
         public string Root { get; }
+
+        string Fill(string text)
+        {
+            return text.Replace("{server}", Root).Replace("{today}", DateTime.UtcNow.ToString("yyyy-MM-dd"));
+        }
 
         /// <summary>While true every request fails (the connection drops before the body), as with no network.</summary>
         public bool Offline { get; set; }
@@ -134,7 +139,7 @@ namespace ListServer
                         return;
                     }
                     string json;
-                    try { json = ODataQuery.Apply(items.Replace("{server}", Root), query); }
+                    try { json = ODataQuery.Apply(Fill(items), query); }
                     catch (FormatException e)
                     {
                         Send(response, 400, "text/plain", Encoding.UTF8.GetBytes(e.Message));
@@ -162,7 +167,7 @@ namespace ListServer
                 }
                 string type = ContentType(relative);
                 if (type.StartsWith("text/") || type.EndsWith("json") || type.EndsWith("xml"))
-                    content = Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(content).Replace("{server}", Root));
+                    content = Encoding.UTF8.GetBytes(Fill(Encoding.UTF8.GetString(content)));
                 Send(response, 200, type, content);
             }
             catch (Exception e)
