@@ -59,8 +59,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     {
 
                         // These calls are not awaited. They run alongside the location fetch, and
-                        // their order of completion is not fixed. SyncNews also advances
-                        // AppSyncProgressIndex in its finally.
+                        // their order of completion is not fixed.
                         if (onDemand)
                         {
                             SyncOpeartingStatus();
@@ -638,8 +637,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         ZaldeLioConstants.AppSyncProgressIndex = 0;
                     }
                 }
-                // Also covers an index pushed past 18 by other increments, such as the one in
-                // SyncNews, so the next run does not skip every step.
+                // Resets the index pushed past 18 by the last step, so the next run does not skip
+                // every step.
                 if (ZaldeLioConstants.AppSyncProgressIndex > 18)
                 {
                     ZaldeLioConstants.AppSyncProgressIndex = 0;
@@ -873,13 +872,6 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             catch (Exception ex)
             {
                 LogAppException.Add(ZaldeLioConstants.Home, ex, "AppDataSync-MeltwaterFeed");
-            }
-            finally
-            {
-                // Always advances AppSyncProgressIndex, whether or not the feed fetch succeeded.
-                // When called from the on-demand refresh, this happens concurrently with the
-                // location step.
-                ZaldeLioConstants.AppSyncProgressIndex = ZaldeLioConstants.AppSyncProgressIndex + 1;
             }
         }
 

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Util;
 
 using Firebase.Iid;
-using ZaldeLio.Android;
 
 namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 {

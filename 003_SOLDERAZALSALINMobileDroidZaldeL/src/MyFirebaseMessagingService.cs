@@ -57,7 +57,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 {
                     System.Threading.Tasks.Task.Run(() =>
                     {
-                        SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.AppDataSync.SyncOpeartingStatus();
+                        AppDataSync.SyncOpeartingStatus();
                     });
                 }
             }

@@ -145,6 +145,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         {
                             ZaldeLioConstants.newsVM = new NewsViewModel(ZaldeLioConstants.DBPath);
                         }
+                        mNewsItems = ZaldeLioConstants.newsVM.GetAllCurrentItems(NewsChannels);
                     }
                     catch (Exception ex)
                     {
@@ -152,8 +153,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     }
 
 
-                    // mNewsItems is never filled here, so the count is 0 and the adapter starts
-                    // with an empty list.
+                    // mNewsItems holds the stored items of this tab's channel only.
                     CurrentItemCount = mNewsItems.Count;
                 }
                 catch (Exception ex)

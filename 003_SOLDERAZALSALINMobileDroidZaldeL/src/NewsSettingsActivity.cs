@@ -167,7 +167,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         {
                             if (ZaldeLioConstants.newsFiltersVM == null)
                             {
-                                ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(path: ZaldeLioConstants.DBPath);
+                                ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(DBPath: ZaldeLioConstants.DBPath);
                             }
                             ZaldeLioConstants.ListNewsFilters = ZaldeLioConstants.newsFiltersVM.GetAllCurrentItems();
                         }
@@ -388,7 +388,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     {
                         if (ZaldeLioConstants.newsFiltersVM == null)
                         {
-                            ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(path: ZaldeLioConstants.DBPath);
+                            ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(DBPath: ZaldeLioConstants.DBPath);
                         }
                         ZaldeLioConstants.ListNewsFilters = ZaldeLioConstants.newsFiltersVM.GetAllCurrentItems();
 
@@ -426,7 +426,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             {
                 if (ZaldeLioConstants.newsFiltersVM == null)
                 {
-                    ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(path: ZaldeLioConstants.DBPath);
+                    ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(DBPath: ZaldeLioConstants.DBPath);
                 }
 
                 if (ZaldeLioConstants.ListNewsFilters == null)

@@ -81,9 +81,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             // position.
             return position;
         }
-        public int getViewTypeCount()
+        public override int ViewTypeCount
         {
-            return Count;
+            get { return Count; }
         }
 
         public override Java.Lang.Object GetItem(int position)

@@ -22,7 +22,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
         Activity context;
 
-        List<Resource> ResourceList;
+        List<SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource> ResourceList;
         /// <summary>
         /// The number of resources per row. The owning screen sets it to 3, 5 or 7 to match the
         /// layout it wants. The default of 1 makes Count equal the number of resources.
@@ -33,7 +33,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         /// The list is kept by reference and read on every Count and GetView call. A null list
         /// gives zero rows.
         /// </summary>
-        public ResourceListAdapter(Activity context, List<Resource> resourcelist) : base()
+        public ResourceListAdapter(Activity context, List<SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource> resourcelist) : base()
         {
             this.context = context;
             ResourceList = resourcelist;
@@ -104,7 +104,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 // past the end of ResourceList.
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -137,7 +137,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -160,7 +160,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -196,7 +196,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -219,7 +219,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -242,7 +242,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -265,7 +265,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -288,7 +288,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -321,7 +321,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -344,7 +344,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -367,7 +367,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -390,7 +390,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -413,7 +413,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -436,7 +436,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -459,7 +459,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 if (ResourceList.Count > index)
                 {
-                    Resource _Resource = ResourceList[index];
+                    SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource _Resource = ResourceList[index];
 
                     IconByte = _Resource.IconByte;
                     textView.Text = _Resource.Title;
@@ -483,7 +483,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         /// <summary>
         /// The item parameter is not used when decoding. Only the given bytes determine the image.
         /// </summary>
-        private void SetImage(Resource item, byte[] IconByte, ImageView imageView)
+        private void SetImage(SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.Resource item, byte[] IconByte, ImageView imageView)
         {
             // IconByte must not be null, because its Length is read before decoding. If the bytes
             // are not a decodable image, BitmapFactory returns null and the image view is left

@@ -97,7 +97,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         public static double InitialLatitude = 38.6910380;
         public static double InitialLongitude = -77.1375520;
         public static double InitialZoomInDistance = 17.2;
-        public static string InitialStatusURL = "https://www.academy.example/locations/capital-northeast/_api/web/lists/getbytitle('locationdetails')/Items";
+        public static string InitialStatusURL => Constants.Server("https://www.academy.example") + "/locations/capital-northeast/_api/web/lists/getbytitle('locationdetails')/Items";
 
         public static string Training = "Training";
 
@@ -120,7 +120,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         public static string ZALSALINFlashbriefing = "Flash Briefing";
 
         public static string ZALSALINEvents = "ZALSALIN Events";
-        public static string ZALSALINEventsURL = "https://www.academy.example/Events?referrer=zaldelio";
+        public static string ZALSALINEventsURL => Constants.Server("https://www.academy.example") + "/Events?referrer=zaldelio";
 
         public static string ActivityTitle = "Title";
         public static string Locations = "Locations";
@@ -217,7 +217,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         public static bool IsZALSALINNewsSynced = false;
         public static bool IsAppResetInvoked = false;
 
-        public static string NewsThumbnailURL = "http://services.example/thumbnail/resize.aspx?source=";
+        public static string NewsThumbnailURL => Constants.Server("http://services.example") + "/thumbnail/resize.aspx?source=";
 
         public static System.Collections.ArrayList MeltWaterVisitedItems = new System.Collections.ArrayList();
 
@@ -313,7 +313,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 deviceToken.OS = "Android";
                 deviceToken.DeviceTokenRESTURL = getStringPreference(ApplicationContext, "DeviceTokenRESTURL");
                 if (string.IsNullOrEmpty(deviceToken.DeviceTokenRESTURL))
-                    deviceToken.DeviceTokenRESTURL = "https://services.example/tkn/api/DeviceTokenRegistration";
+                    deviceToken.DeviceTokenRESTURL = Constants.Server("https://services.example") + "/tkn/api/DeviceTokenRegistration";
 
                 if (string.IsNullOrEmpty(deviceToken.Notification))
                     deviceToken.Notification = "true";
