@@ -68,9 +68,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 ZaldeLioConstants.aboutAppVM = new AboutAppViewModel(ZaldeLioConstants.DBPath);
             }
             _aboutApp = ZaldeLioConstants.aboutAppVM.GetAllCurrentItems();
-            // Only the first stored item is shown; an empty list throws here, since OnCreate has
-            // no guard around the index.
-            aboutApp = _aboutApp[0];
+            // Only the first stored item is shown; with none stored the page stays empty.
+            aboutApp = _aboutApp.Count > 0 ? _aboutApp[0] : new AboutApp() { Content = "" };
 
             WebView webviewAboutThisApp = FindViewById<WebView>(Resource.Id.webviewAboutApp);
              webviewAboutThisApp.Settings.JavaScriptEnabled = false;
@@ -135,7 +134,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
             if (aboutApp != null)
             {
-                if (IsPlaying == true)
+                // Reading that ended by itself has cleared the sentences: the tap reads again.
+                if (IsPlaying == true && ZaldeLioConstants.SpeechSentences != null)
                 {
                     tsi = null;
                     IsPlaying = false;

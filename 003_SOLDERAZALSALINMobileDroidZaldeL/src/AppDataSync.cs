@@ -754,17 +754,19 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 }
                 try
                 {
-                    // The views are looked up by fixed ids on the home activity instance. Any
-                    // failure in the lookup or the update is swallowed, so a missing view only
-                    // skips the UI refresh.
+                    // The views are looked up by fixed ids on the home activity instance, on the
+                    // UI thread, since this may run on a pool thread (push, start-up).
                     if (ZaldeLioConstants.OSUpdateHomeActivityInstance != null)
                     {
-                        Android.Widget.ImageButton mImgOpStatus = ZaldeLioConstants.OSUpdateHomeActivityInstance.FindViewById<Android.Widget.ImageButton>(10003);
-                        mImgOpStatus.SetImageResource(statusImageId);
-                        Android.Widget.TextView txtStatus = ZaldeLioConstants.OSUpdateHomeActivityInstance.FindViewById<Android.Widget.TextView>(10002);
-                        txtStatus.Text = currentLocationStatus;
-                        Android.Widget.TextView txtStatusTitle = ZaldeLioConstants.OSUpdateHomeActivityInstance.FindViewById<Android.Widget.TextView>(10001);
-                        txtStatusTitle.Text = currentLocation;
+                        ZaldeLioConstants.OSUpdateHomeActivityInstance.RunOnUiThread(() =>
+                        {
+                            Android.Widget.ImageButton mImgOpStatus = ZaldeLioConstants.OSUpdateHomeActivityInstance.FindViewById<Android.Widget.ImageButton>(10003);
+                            mImgOpStatus.SetImageResource(statusImageId);
+                            Android.Widget.TextView txtStatus = ZaldeLioConstants.OSUpdateHomeActivityInstance.FindViewById<Android.Widget.TextView>(10002);
+                            txtStatus.Text = currentLocationStatus;
+                            Android.Widget.TextView txtStatusTitle = ZaldeLioConstants.OSUpdateHomeActivityInstance.FindViewById<Android.Widget.TextView>(10001);
+                            txtStatusTitle.Text = currentLocation;
+                        });
                     }
                 }
                 catch (Exception exUI)

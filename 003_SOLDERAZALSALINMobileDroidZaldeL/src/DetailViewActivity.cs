@@ -601,7 +601,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             TextToSpeechImplementation pr = new TextToSpeechImplementation();
             if (n != null)
             {
-                if (IsPlaying)
+                // Reading that ended by itself has cleared the sentences: the tap reads again.
+                if (IsPlaying && ZaldeLioConstants.SpeechSentences != null)
                 {
                     pr = null;
                     IsPlaying = false;

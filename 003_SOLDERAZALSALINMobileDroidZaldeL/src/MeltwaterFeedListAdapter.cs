@@ -451,7 +451,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 // Repeated taps on the article that was opened last are ignored, so a double tap
                 // cannot open two web pages. The stored URL is updated before logging and
-                // navigation, so later taps compare against it.
+                // navigation, so later taps compare against it; the news list clears it on return.
                 if (strURL != ZaldeLioConstants.MeltwaterArticleURL)
                 {
                     ZaldeLioConstants.MeltwaterArticleURL = strURL;

@@ -25,11 +25,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
             Log.Debug(TAG, "From: " + message.From);
 
-            // The Data indexer throws if "body", "title" or "imageUrl" is absent, so every message
-            // must carry all three keys.
-            var msg = message.Data["body"];
-            var title = message.Data["title"];
-            var img = message.Data["imageUrl"];
+            // A key the message lacks stays null, and the notification still goes out.
+            message.Data.TryGetValue("body", out string msg);
+            message.Data.TryGetValue("title", out string title);
+            message.Data.TryGetValue("imageUrl", out string img);
             Log.Debug(TAG, "Notification Message Body: " + msg);
             Bitmap bitmapImage = null;
             try

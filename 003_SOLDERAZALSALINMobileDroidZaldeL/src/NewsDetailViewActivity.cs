@@ -132,6 +132,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 ttsbutton.SetBackgroundColor(Color.Transparent);
                 ttsbutton.Click += Ttsbutton_Click;
                 ttsbutton.Id = 12345678;
+                ZaldeLioConstants.TTSActivityInstance = this;
 
                 pagetitle.Text = "News";
                 pagetitle.SetTextColor(Color.White);
@@ -537,7 +538,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             // case pressing the button does nothing in any module.
             if (n != null)
             {
-                if (IsPlaying)
+                // Reading that ended by itself has cleared the sentences: the tap reads again.
+                if (IsPlaying && ZaldeLioConstants.SpeechSentences != null)
                 {
                     textTospeechViewMdl = null;
                     IsPlaying = false;

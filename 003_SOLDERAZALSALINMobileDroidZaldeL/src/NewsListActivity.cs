@@ -20,6 +20,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         ListView newsListView;
         RelativeLayout fragmentContainer;
         string LoadAsyncData;
+        List<NewsFilterItem> selectedFilters;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -42,7 +43,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             };
 
             LinearLayout tabs = FindViewById<LinearLayout>(Resource.Id.newsTabs);
-            List<NewsFilterItem> selectedFilters = ZaldeLioConstants.GetSelectedNewsFilters();
+            selectedFilters = ZaldeLioConstants.GetSelectedNewsFilters();
 
             AddTab(tabs, "All News").Click += delegate { ShowAllNews(selectedFilters); };
             for (int i = 0; i < selectedFilters.Count; i++)
@@ -53,6 +54,31 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             AddTab(tabs, ZaldeLioConstants.MeltwaterFeedNews).Click += delegate { ShowMeltwaterFeed(); };
 
             ShowAllNews(selectedFilters);
+            // Nothing stored yet, or the settings screen changed the channels: fetch, then show again.
+            if (LoadAsyncData == "true" || newsListView.Adapter == null || newsListView.Adapter.Count == 0)
+            {
+                LoadNews();
+            }
+        }
+
+        private async void LoadNews()
+        {
+            await AppDataSync.SyncNews();
+            ShowAllNews(selectedFilters);
+        }
+
+        /// <summary>
+        /// Back from an article: the list is bound again so the visited article is shaded, and the
+        /// last Defense Acquisition News article can be opened again.
+        /// </summary>
+        protected override void OnRestart()
+        {
+            base.OnRestart();
+            ZaldeLioConstants.MeltwaterArticleURL = string.Empty;
+            if (newsListView.Adapter is NewsListAdapter)
+            {
+                ShowAllNews(selectedFilters);
+            }
         }
 
         protected override void OnResume()

@@ -93,17 +93,18 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     ZaldeLioConstants.SpeechUtteranceCount = 0;
                     ZaldeLioConstants.SpeechUtteranceIndex = 0;
 
+                    // This runs on the engine's thread: the views are changed on the UI thread.
                     if (ZaldeLioConstants.TTSActivityInstance != null)
                     {
                         // These ids must match the ids the activities give their speaker buttons.
-                        var imgButton = ZaldeLioConstants.TTSActivityInstance.FindViewById<ImageButton>(12345678);
-                        imgButton.SetImageResource(Resource.Mipmap.speaker);
+                        var activity = ZaldeLioConstants.TTSActivityInstance;
+                        activity.RunOnUiThread(() => activity.FindViewById<ImageButton>(12345678)?.SetImageResource(Resource.Mipmap.speaker));
                     }
 
                     if (ZaldeLioConstants.TTSActivityInstanceAboutApp != null)
                     {
-                        var imgButton = ZaldeLioConstants.TTSActivityInstanceAboutApp.FindViewById<ImageButton>(123456789);
-                        imgButton.SetImageResource(Resource.Mipmap.speaker);
+                        var activity = ZaldeLioConstants.TTSActivityInstanceAboutApp;
+                        activity.RunOnUiThread(() => activity.FindViewById<ImageButton>(123456789)?.SetImageResource(Resource.Mipmap.speaker));
                     }
                 }
             }

@@ -177,7 +177,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
         public static Android.Speech.Tts.TextToSpeech speaker;
 
-        public static DetailViewActivity TTSActivityInstance;
+        public static Android.App.Activity TTSActivityInstance;
 
         public static AboutThisAppActivity TTSActivityInstanceAboutApp;
         public static HomeActivity OSUpdateHomeActivityInstance;

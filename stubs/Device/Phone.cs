@@ -38,11 +38,14 @@ namespace Device
         /// and waits until the app is idle.</summary>
         public static Phone Start(string dataDir = null)
         {
-            var server = ListServer.ListServer.Start();
-            Environment.SetEnvironmentVariable("ZALDELIO_SERVER", server.Root);
             if (dataDir == null)
                 dataDir = defaultDataDir ?? (defaultDataDir = Directory.CreateTempSubdirectory("zaldelio-phone-").FullName);
             Directory.CreateDirectory(dataDir);
+            // The app keeps absolute server URLs in its preferences: a later start in the same folder serves on the same port.
+            string portFile = Path.Combine(dataDir, "server-port");
+            var server = ListServer.ListServer.Start(port: File.Exists(portFile) ? int.Parse(File.ReadAllText(portFile)) : 0);
+            File.WriteAllText(portFile, new Uri(server.Root).Port.ToString());
+            Environment.SetEnvironmentVariable("ZALDELIO_SERVER", server.Root);
             // Opens the console writers before the app runs (app code once closed fd 0).
             Console.Out.Flush();
             Console.Error.Flush();

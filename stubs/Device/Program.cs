@@ -1,7 +1,7 @@
 // Stands in for the phone: starts the servers' stand-in and the app (Phone), prints the screen, then reads commands from
 // stdin, one a line, and after each prints the new screen (when it changed) and the new intents, dialogs, notifications,
 // speech, server posts and crashes. EOF quits. Rows and notifications count from 0. An argument names the data folder
-// (kept, so a second run is a later start); without one the app gets a temp folder, deleted at the end.
+// (kept with the server port, so a second run is a later start); without one the app gets a temp folder, deleted at the end.
 //   screen                          print the screen
 //   tap <id name, text or image>    tap a view (exact id name, text or image name first, else text containing it)
 //   row <n>                         tap row n of the first list on the screen

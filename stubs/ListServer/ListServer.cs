@@ -55,15 +55,19 @@ namespace ListServer
             this.dataDir = dataDir;
         }
 
-        public static ListServer Start(string dataDir = null)
+        /// <summary>Serves on port when it is free, else on a new one.</summary>
+        public static ListServer Start(string dataDir = null, int port = 0)
         {
             dataDir = dataDir ?? Path.Combine(AppContext.BaseDirectory, "ListServerData");
             for (int attempt = 0; ; attempt++)
             {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
+                if (port == 0 || attempt > 0)
+                {
+                    var probe = new TcpListener(IPAddress.Loopback, 0);
+                    probe.Start();
+                    port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                    probe.Stop();
+                }
                 string root = "http://127.0.0.1:" + port;
                 var listener = new HttpListener();
                 listener.Prefixes.Add(root + "/");

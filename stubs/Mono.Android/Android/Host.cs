@@ -25,6 +25,8 @@ namespace Android.App
         static Thread uiThread;
         static int pending;
         static int operations;
+        // Pool threads the host process itself keeps busy (a test runner's), counted when the app starts.
+        static int hostBusy;
 
         public static Assembly App { get; private set; }
         public static string AppDir { get; private set; }
@@ -65,6 +67,9 @@ namespace Android.App
         {
             if (uiThread == null)
             {
+                ThreadPool.GetMaxThreads(out int max, out _);
+                ThreadPool.GetAvailableThreads(out int available, out _);
+                hostBusy = max - available;
                 uiThread = new Thread(Loop) { IsBackground = true, Name = "main" };
                 uiThread.Start();
             }
@@ -157,7 +162,7 @@ namespace Android.App
                 ThreadPool.GetMaxThreads(out int max, out _);
                 ThreadPool.GetAvailableThreads(out int available, out _);
                 bool idle = Volatile.Read(ref pending) == 0 && Volatile.Read(ref operations) == 0
-                    && ThreadPool.PendingWorkItemCount == 0 && max - available <= self;
+                    && ThreadPool.PendingWorkItemCount == 0 && max - available <= Math.Max(self, hostBusy);
                 quiet = idle ? quiet + 1 : 0;
             }
             return true;

@@ -1,0 +1,64 @@
+using System.Linq;
+using Android.App;
+using Android.Webkit;
+using Android.Widget;
+using Xunit;
+
+namespace App.Tests
+{
+    public class SpeechTests : AppTest
+    {
+        public SpeechTests(PhoneFixture fixture) : base(fixture) { }
+
+        static string[] SpokenSince(int count)
+        {
+            lock (AndroidHost.Speech) return AndroidHost.Speech.Skip(count).Select(s => s.Text).ToArray();
+        }
+
+        [Fact]
+        public void About_shows_the_stored_row_and_reads_it_sentence_by_sentence()
+        {
+            Phone.Tap("Settings");
+            Phone.Tap("About this app");
+            var about = AndroidHost.CurrentActivity;
+            Assert.IsType<SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio.AboutThisAppActivity>(about);
+            AndroidHost.Run(() =>
+            {
+                Assert.Equal(AndroidHost.VersionName, about.FindViewById<TextView>(SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio.Resource.Id.textViewVersion).Text);
+                Assert.Contains("Questions go to the <b>ZALSALIN</b> help desk.", about.FindViewById<WebView>(SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio.Resource.Id.webviewAboutApp).Data);
+            });
+
+            // Each line of the row is a sentence, its tags stripped and ZALSALIN spelled out; the icon comes back at the end.
+            int spoken = AndroidHost.Speech.Count;
+            Phone.Tap("123456789");
+            string[] sentences = { "ZaldeLio brings news, campus information and the ACQuipedia to your phone. Version 3.2.", "Questions go to the D A U help desk." };
+            Assert.Equal(sentences, SpokenSince(spoken));
+            var button = AndroidHost.Run(() => about.FindViewById<ImageButton>(123456789));
+            Assert.Equal("speaker", Device.Phone.ImageName(button.ImageResource));
+
+            // A tap after reading ended reads again; a second tap while reading stops it.
+            spoken = AndroidHost.Speech.Count;
+            AndroidHost.Run(() =>
+            {
+                button.PerformClick();
+                button.PerformClick();
+            });
+            Phone.Wait();
+            Assert.Equal(sentences.Take(1), SpokenSince(spoken));
+            Assert.Equal("speaker", Device.Phone.ImageName(button.ImageResource));
+        }
+
+        [Fact]
+        public void Article_is_read_aloud_without_its_tags_and_the_icon_comes_back()
+        {
+            Phone.Tap("ACQuipedia");
+            Phone.Tap("Acquisition Strategy");
+            int spoken = AndroidHost.Speech.Count;
+            Phone.Tap("12345678");
+            string text = Assert.Single(SpokenSince(spoken));
+            Assert.StartsWith("Acquisition StrategyPrimary Functional Area: Program ManagementDefinition The program manager's plan", text);
+            Assert.DoesNotContain("<", text);
+            Assert.Equal("speaker", Device.Phone.ImageName(AndroidHost.Run(() => AndroidHost.CurrentActivity.FindViewById<ImageButton>(12345678).ImageResource)));
+        }
+    }
+}
