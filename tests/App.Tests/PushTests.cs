@@ -31,7 +31,7 @@ namespace App.Tests
         static string Text(int id) => AndroidHost.Run(() => AndroidHost.CurrentActivity.FindViewById<TextView>(id).Text);
 
         [Fact]
-        public void Push_becomes_a_notification_that_opens_flash_briefing_and_the_article_read_aloud()
+        public void PushBecomesANotificationThatOpensFlashBriefingAndTheArticleReadAloud()
         {
             var notification = Push(new Dictionary<string, string>
             {
@@ -59,7 +59,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Push_without_title_or_image_still_notifies()
+        public void PushWithoutTitleOrImageStillNotifies()
         {
             var bare = Push(new Dictionary<string, string> { ["body"] = "Parking lot B reopens" });
             Assert.Null(bare.ContentTitle);
@@ -72,7 +72,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Token_refresh_registers_token_location_settings_and_choices_unless_in_airplane_mode()
+        public void TokenRefreshRegistersTokenLocationSettingsAndChoicesUnlessInAirplaneMode()
         {
             int posts = Phone.Server.Posts.Count;
             Phone.RefreshToken();
@@ -94,7 +94,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Flash_briefing_shows_announcements_and_next_event_and_a_go_home_page_comes_back_to_it()
+        public void FlashBriefingShowsAnnouncementsAndNextEventAndAGoHomePageComesBackToIt()
         {
             Phone.Tap("Flash Briefing");
             string screen = Phone.Screen();

@@ -16,7 +16,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void About_shows_the_stored_row_and_reads_it_sentence_by_sentence()
+        public void AboutShowsTheStoredRowAndReadsItSentenceBySentence()
         {
             Phone.Tap("Settings");
             Phone.Tap("About this app");
@@ -49,7 +49,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Article_is_read_aloud_without_its_tags_and_the_icon_comes_back()
+        public void ArticleIsReadAloudWithoutItsTagsAndTheIconComesBack()
         {
             Phone.Tap("ACQuipedia");
             Phone.Tap("Acquisition Strategy");

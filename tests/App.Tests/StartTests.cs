@@ -25,7 +25,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void First_start_stores_defaults_and_syncs_and_a_later_start_syncs_without_copying_the_database()
+        public void FirstStartStoresDefaultsAndSyncsAndALaterStartSyncsWithoutCopyingTheDatabase()
         {
             string dataDir = Directory.CreateTempSubdirectory("zaldelio-start-").FullName;
             try
@@ -76,7 +76,7 @@ namespace App.Tests
         });
 
         [Fact]
-        public void Status_the_server_changes_shows_on_home_and_airplane_mode_keeps_it()
+        public void StatusTheServerChangesShowsOnHomeAndAirplaneModeKeepsIt()
         {
             string list = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", "locationdetails.json"));
             try
