@@ -637,8 +637,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         ZaldeLioConstants.AppSyncProgressIndex = 0;
                     }
                 }
-                // Resets the index pushed past 18 by the last step, so the next run does not skip
-                // every step.
+                // An index past 18 would make the next run skip every step.
                 if (ZaldeLioConstants.AppSyncProgressIndex > 18)
                 {
                     ZaldeLioConstants.AppSyncProgressIndex = 0;

@@ -20,7 +20,6 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
     {
         List<Location> Locations = new List<Location>();
         List<MapsNearbyRowListView> Rows = new List<MapsNearbyRowListView>();
-        MapView mapView;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -56,7 +55,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             list.Adapter = new TitleListAdapter(this, Rows.Select(row => row.Title).ToList());
             list.ItemClick += List_ItemClick;
 
-            mapView = FindViewById<MapView>(Resource.Id.mapView);
+            MapView mapView = FindViewById<MapView>(Resource.Id.mapView);
             mapView.OnCreate(savedInstanceState);
             mapView.GetMapAsync(this);
         }
@@ -84,8 +83,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             ZaldeLioConstants.SelectedPOI = Rows[e.Position];
 
             ZaldeLioConstants.setStringPreference(Application.Context, ZaldeLioConstants.CurrentLocation, location.Name);
-            ZaldeLioConstants.setFloatPreference(Application.Context, ZaldeLioConstants.CurrentLatitude, (float)Rows[e.Position].Latitude);
-            ZaldeLioConstants.setFloatPreference(Application.Context, ZaldeLioConstants.CurrentLongitude, (float)Rows[e.Position].Longitude);
+            ZaldeLioConstants.setFloatPreference(Application.Context, ZaldeLioConstants.CurrentLatitude, (float)location.Latitude);
+            ZaldeLioConstants.setFloatPreference(Application.Context, ZaldeLioConstants.CurrentLongitude, (float)location.Longitude);
             ZaldeLioConstants.setFloatPreference(Application.Context, ZaldeLioConstants.CurrentZoomInDistance, (float)location.ZoomInDistance);
             ZaldeLioConstants.setStringPreference(Application.Context, "LocationStatusURL", location.StatusURL);
             ZaldeLioConstants.setStringPreference(Application.Context, ZaldeLioConstants.CurrentLocationStatus, "");

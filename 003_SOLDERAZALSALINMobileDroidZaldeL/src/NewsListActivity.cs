@@ -45,7 +45,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             LinearLayout tabs = FindViewById<LinearLayout>(Resource.Id.newsTabs);
             selectedFilters = ZaldeLioConstants.GetSelectedNewsFilters();
 
-            AddTab(tabs, "All News").Click += delegate { ShowAllNews(selectedFilters); };
+            AddTab(tabs, "All News").Click += delegate { ShowAllNews(); };
             for (int i = 0; i < selectedFilters.Count; i++)
             {
                 int page = i;
@@ -53,7 +53,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             }
             AddTab(tabs, ZaldeLioConstants.MeltwaterFeedNews).Click += delegate { ShowMeltwaterFeed(); };
 
-            ShowAllNews(selectedFilters);
+            ShowAllNews();
             // Nothing stored yet, or the settings screen changed the channels: fetch, then show again.
             if (LoadAsyncData == "true" || newsListView.Adapter == null || newsListView.Adapter.Count == 0)
             {
@@ -64,7 +64,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         private async void LoadNews()
         {
             await AppDataSync.SyncNews();
-            ShowAllNews(selectedFilters);
+            ShowAllNews();
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             ZaldeLioConstants.MeltwaterArticleURL = string.Empty;
             if (newsListView.Adapter is NewsListAdapter)
             {
-                ShowAllNews(selectedFilters);
+                ShowAllNews();
             }
         }
 
@@ -99,7 +99,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         /// ListNews is cleared when a sync ends or the filters change, and is then read again from
         /// the local store.
         /// </summary>
-        private void ShowAllNews(List<NewsFilterItem> selectedFilters)
+        private void ShowAllNews()
         {
             try
             {

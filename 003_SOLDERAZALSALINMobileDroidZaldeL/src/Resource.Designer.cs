@@ -292,12 +292,6 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio {
             // aapt resource value: 0x7F080035
             public const int detailTextView = 2131230773;
             
-            // aapt resource value: 0x7F080036
-            public const int flashBriefingTitle = 2131230774;
-            
-            // aapt resource value: 0x7F080037
-            public const int homeLayout = 2131230775;
-            
             // aapt resource value: 0x7F080038
             public const int homeStatusLayout = 2131230776;
             
@@ -450,9 +444,6 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio {
             
             // aapt resource value: 0x7F08006A
             public const int syncProgressText = 2131230826;
-            
-            // aapt resource value: 0x7F08006B
-            public const int syncTitle = 2131230827;
             
             // aapt resource value: 0x7F08006C
             public const int textViewVersion = 2131230828;

@@ -20,12 +20,11 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
     }
 
     /// <summary>
-    /// A URL field: {"Url": ..., "Description": ...}.
+    /// A URL field: {"Url": ...}.
     /// </summary>
     public class UrlValue
     {
         public string Url { get; set; }
-        public string Description { get; set; }
     }
 
     /// <summary>

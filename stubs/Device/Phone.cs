@@ -46,10 +46,11 @@ namespace Device
             var server = ListServer.ListServer.Start(port: File.Exists(portFile) ? int.Parse(File.ReadAllText(portFile)) : 0);
             File.WriteAllText(portFile, new Uri(server.Root).Port.ToString());
             Environment.SetEnvironmentVariable("ZALDELIO_SERVER", server.Root);
-            // Opens the console writers before the app runs (app code once closed fd 0).
-            Console.Out.Flush();
-            Console.Error.Flush();
             var phone = new Phone(server, dataDir);
+            AndroidHost.Display.WidthPixels = 1080;
+            AndroidHost.Display.HeightPixels = 1920;
+            AndroidHost.Display.Density = 2.625f;
+            AndroidHost.Display.DensityDpi = 420;
             AndroidHost.Start(dataDir, App);
             phone.Wait();
             return phone;

@@ -1,9 +1,9 @@
 // Stands in for the app's remote list/feed/token servers: SharePoint-style lists (getbytitle(...)/Items with
-// $filter/$orderby/$top/$select), the bare-array feeds, image and page files, and the device-token registration
+// $filter/$orderby/$select), the bare-array feeds, image files, and the device-token registration
 // POST. Served over plain HttpListener on 127.0.0.1 from a data directory:
 //   <dataDir>/lists/<List title>.json   a JSON array of items
-//   <dataDir>/files/<path>              any other GET (tried as <path>, <path>.json, <path>.html)
-// "{server}" in a list or text file is replaced by Root, "{today}" by the current UTC date (yyyy-MM-dd).
+//   <dataDir>/files/<path>              any other GET (tried as <path>, then <path>.json)
+// "{server}" in a list or JSON file is replaced by Root, "{today}" by the current UTC date (yyyy-MM-dd).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,7 +31,6 @@ namespace ListServer
         readonly string dataDir;
         readonly List<Received> posts = new List<Received>();
         readonly Dictionary<string, string> lists = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 
         public string Root { get; }
 
@@ -56,9 +55,9 @@ namespace ListServer
         }
 
         /// <summary>Serves on port when it is free, else on a new one.</summary>
-        public static ListServer Start(string dataDir = null, int port = 0)
+        public static ListServer Start(int port = 0)
         {
-            dataDir = dataDir ?? Path.Combine(AppContext.BaseDirectory, "ListServerData");
+            string dataDir = Path.Combine(AppContext.BaseDirectory, "ListServerData");
             for (int attempt = 0; ; attempt++)
             {
                 if (port == 0 || attempt > 0)
@@ -82,11 +81,6 @@ namespace ListServer
         public void SetList(string listTitle, string jsonArray)
         {
             lock (lists) lists[listTitle] = jsonArray;
-        }
-
-        public void SetFile(string relativePath, byte[] content)
-        {
-            lock (files) files[relativePath.Replace('\\', '/').TrimStart('/')] = content;
         }
 
         public void Dispose()
@@ -123,7 +117,7 @@ namespace ListServer
                 var query = ParseQuery(q < 0 ? "" : raw.Substring(q + 1));
                 string method = context.Request.HttpMethod;
 
-                if (method == "POST" || method == "PUT")
+                if (method == "POST")
                 {
                     string body;
                     using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
@@ -161,7 +155,7 @@ namespace ListServer
                 }
                 string relative = null;
                 byte[] content = null;
-                foreach (string extension in new[] { "", ".json", ".html" })
+                foreach (string extension in new[] { "", ".json" })
                     if (content == null && (content = ReadFile(path.TrimStart('/') + extension)) != null)
                         relative = path.TrimStart('/') + extension;
                 if (content == null)
@@ -169,10 +163,10 @@ namespace ListServer
                     Send(response, 404, "text/plain", Encoding.UTF8.GetBytes("Not found"));
                     return;
                 }
-                string type = ContentType(relative);
-                if (type.StartsWith("text/") || type.EndsWith("json") || type.EndsWith("xml"))
+                bool isJson = relative.EndsWith(".json", StringComparison.OrdinalIgnoreCase);
+                if (isJson)
                     content = Encoding.UTF8.GetBytes(Fill(Encoding.UTF8.GetString(content)));
-                Send(response, 200, type, content);
+                Send(response, 200, isJson ? "application/json" : relative.EndsWith(".png", StringComparison.OrdinalIgnoreCase) ? "image/png" : "application/octet-stream", content);
             }
             catch (Exception e)
             {
@@ -196,9 +190,6 @@ namespace ListServer
 
         byte[] ReadFile(string relative)
         {
-            lock (files)
-                if (files.TryGetValue(relative, out byte[] set))
-                    return set;
             string file = Path.Combine(dataDir, "files", relative);
             return File.Exists(file) ? File.ReadAllBytes(file) : null;
         }
@@ -221,21 +212,6 @@ namespace ListServer
         static string Decode(string s)
         {
             return Uri.UnescapeDataString(s.Replace('+', ' '));
-        }
-
-        static string ContentType(string path)
-        {
-            switch (Path.GetExtension(path).ToLowerInvariant())
-            {
-                case ".json": return "application/json";
-                case ".html": case ".htm": return "text/html";
-                case ".txt": return "text/plain";
-                case ".xml": return "application/xml";
-                case ".png": return "image/png";
-                case ".jpg": case ".jpeg": return "image/jpeg";
-                case ".gif": return "image/gif";
-                default: return "application/octet-stream";
-            }
         }
 
         static void Send(HttpListenerResponse response, int status, string type, byte[] content)

@@ -1,5 +1,5 @@
 // Stands in for the app's remote list server's query handling: the OData v3 options a SharePoint list REST call
-// takes ($filter, $orderby, $top, $select), applied to a list's items, answered as {"d":{"results":[...]}}.
+// takes ($filter, $orderby, $select), applied to a list's items, answered as {"d":{"results":[...]}}.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -42,8 +42,6 @@ namespace ListServer
                     return 0;
                 })).ToList();
             }
-            if (query.TryGetValue("$top", out var top))
-                items = items.Take(int.Parse(top[0].Trim(), CultureInfo.InvariantCulture));
             var results = new JsonArray();
             foreach (JsonObject item in items)
             {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Webkit;
@@ -15,15 +13,8 @@ namespace App.Tests
     {
         public NewsTests(PhoneFixture fixture) : base(fixture) { }
 
-        static Intent LastIntent()
-        {
-            lock (AndroidHost.Intents) return AndroidHost.Intents.Last();
-        }
-
         // A new article is newer than the stored ones, so the incremental fetch takes it.
         static string Now => DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ");
-
-        static string ServedList(string title) => File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", title + ".json"));
 
         [Fact]
         public void ListShowsSelectedChannelsAndATabShowsOne()

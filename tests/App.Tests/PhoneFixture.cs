@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Android.App;
+using Android.Content;
 using Device;
 using SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio;
 using Xunit;
@@ -39,6 +41,14 @@ namespace App.Tests
             AndroidHost.AirplaneMode = false;
             Phone.Server.Offline = false;
         }
+
+        protected static Intent LastIntent()
+        {
+            lock (AndroidHost.Intents) return AndroidHost.Intents.Last();
+        }
+
+        // The list as the server's data file holds it, to put back after a test changed it.
+        protected static string ServedList(string title) => File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", title + ".json"));
 
         protected void WaitForSync()
         {

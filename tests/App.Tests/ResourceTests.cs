@@ -1,4 +1,3 @@
-using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Webkit;
@@ -44,8 +43,7 @@ namespace App.Tests
             Phone.Back();
 
             Phone.Tap("Ask A Professor");
-            Intent browser;
-            lock (AndroidHost.Intents) browser = AndroidHost.Intents.Last();
+            Intent browser = LastIntent();
             Assert.Equal((Intent.ActionView, "http://www.academy.example/aap"), (browser.Action, browser.Data.ToString()));
         }
 

@@ -17,11 +17,6 @@ namespace App.Tests
 
         string LastPost() => Phone.Server.Posts.Last(p => p.Path.EndsWith("/DeviceTokenRegistration")).Body;
 
-        static Intent LastIntent()
-        {
-            lock (AndroidHost.Intents) return AndroidHost.Intents.Last();
-        }
-
         [Fact]
         public void SettingsRowsFiltersAndNotificationSwitches()
         {
@@ -74,7 +69,7 @@ namespace App.Tests
         public void OnDemandSyncRunsToTheEnd()
         {
             string lastSync = Pref(ZaldeLioConstants.LastSync);
-            string info = System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", "Info.json"));
+            string info = ServedList("Info");
             Phone.Server.SetList("Info", info.TrimEnd().TrimEnd(']') + ", {\"ID\": 9, \"Title\": \"Contract Pricing\", \"Sequence_x0020_Number\": 9, \"IsActive\": 1, "
                 + "\"RedirectURL\": {\"Url\": \"{server}/pricing\"}, \"Modified\": \"" + DateTime.UtcNow.AddDays(1).ToString("yyyy-MM-dd") + "T00:00:00Z\"}]");
             try

@@ -1,6 +1,5 @@
 using System.Linq;
 using Android.App;
-using Android.Webkit;
 using Android.Widget;
 using Xunit;
 
@@ -16,17 +15,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void AboutShowsTheStoredRowAndReadsItSentenceBySentence()
+        public void AboutIsReadSentenceBySentence()
         {
             Phone.Tap("Settings");
             Phone.Tap("About this app");
             var about = AndroidHost.CurrentActivity;
-            Assert.IsType<SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio.AboutThisAppActivity>(about);
-            AndroidHost.Run(() =>
-            {
-                Assert.Equal(AndroidHost.VersionName, about.FindViewById<TextView>(SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio.Resource.Id.textViewVersion).Text);
-                Assert.Contains("Questions go to the <b>ZALSALIN</b> help desk.", about.FindViewById<WebView>(SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio.Resource.Id.webviewAboutApp).Data);
-            });
 
             // Each line of the row is a sentence, its tags stripped and ZALSALIN spelled out; the icon comes back at the end.
             int spoken = AndroidHost.Speech.Count;

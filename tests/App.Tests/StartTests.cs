@@ -78,7 +78,7 @@ namespace App.Tests
         [Fact]
         public void StatusTheServerChangesShowsOnHomeAndAirplaneModeKeepsIt()
         {
-            string list = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", "locationdetails.json"));
+            string list = ServedList("locationdetails");
             try
             {
                 Phone.Server.SetList("locationdetails", list.Replace("Fully Operational", "Closed - weather"));

@@ -214,13 +214,9 @@ namespace Android.App
         public NotificationChannel(string id, string name, NotificationImportance importance)
         {
             Id = id;
-            Name = name;
-            Importance = importance;
         }
 
         public string Id { get; }
-        public string Name { get; }
-        public NotificationImportance Importance { get; }
     }
 
     /// <summary>A posted notification as the status bar shows it.</summary>
@@ -241,20 +237,20 @@ namespace Android.App
 
     public sealed partial class NotificationManager : Java.Lang.Object
     {
-        public Dictionary<string, NotificationChannel> Channels { get; } = new Dictionary<string, NotificationChannel>();
+        readonly HashSet<string> channels = new HashSet<string>();
 
         internal NotificationManager() { }
 
         public void CreateNotificationChannel(NotificationChannel channel)
         {
-            lock (Channels) Channels[channel.Id] = channel;
+            lock (channels) channels.Add(channel.Id);
         }
 
         /// <summary>Posts the notification; one with the same id is replaced. A channel that was never created drops it, as Android 8 does.</summary>
         public void Notify(int id, Notification notification)
         {
-            lock (Channels)
-                if (!Channels.ContainsKey(notification.ChannelId ?? ""))
+            lock (channels)
+                if (!channels.Contains(notification.ChannelId ?? ""))
                     return;
             notification.Id = id;
             lock (AndroidHost.Notifications)

@@ -44,7 +44,7 @@ namespace Android.Content.Res
                 return new BitmapDrawable(BitmapFactory.DecodeFile(file));
             var root = XDocument.Load(file).Root;
             if (root.Name.LocalName == "animation-list")
-                return new AnimationDrawable(root.Elements().Select(e => AppResources.Id((string)e.Attribute(AppResources.Android + "drawable"))).ToArray());
+                return new AnimationDrawable();
             return new Drawable();
         }
 
@@ -60,7 +60,7 @@ namespace Android.Content.Res
         public int ScreenHeightDp { get; internal set; }
     }
 
-    /// <summary>Finds the app's resources: ids by reflection on its Resource class (nested Id, Layout, Drawable, Mipmap, Animation, Attribute),
+    /// <summary>Finds the app's resources: ids by reflection on its Resource class (nested Id, Layout, Drawable, Mipmap, Animation),
     /// files in Resources/layout, drawable*, mipmap*, anim beside the app assembly.</summary>
     static class AppResources
     {
@@ -99,18 +99,6 @@ namespace Android.Content.Res
                 .Where(d => System.IO.Path.GetFileName(d).Split('-')[0] == folder)
                 .SelectMany(d => Directory.GetFiles(d, name + ".*")).FirstOrDefault()
                 ?? throw new Resources.NotFoundException("no file for " + kind + "." + name);
-        }
-
-        /// <summary>The text of @string/x from Resources/values/*.xml, or the literal text.</summary>
-        internal static string Text(string value)
-        {
-            if (value == null || !value.StartsWith("@string/"))
-                return value;
-            var name = value.Substring(8);
-            return Directory.GetFiles(System.IO.Path.Combine(AndroidHost.AppDir, "Resources", "values"), "*.xml")
-                .SelectMany(f => XDocument.Load(f).Root.Elements("string"))
-                .FirstOrDefault(e => (string)e.Attribute("name") == name)?.Value
-                ?? throw new Resources.NotFoundException("no string " + name);
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stands in for Android's android.graphics and android.graphics.drawable as Xamarin.Android exposes them.
 // A Bitmap holds the encoded image bytes it was decoded from; only their header is read (size and format).
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 
@@ -22,22 +21,12 @@ namespace Android.Graphics
 
         public static Color Rgb(int red, int green, int blue) => new Color(unchecked((int)0xFF000000) | (red & 0xFF) << 16 | (green & 0xFF) << 8 | blue & 0xFF);
 
-        static readonly Dictionary<string, int> names = new Dictionary<string, int>
-        {
-            ["black"] = unchecked((int)0xFF000000), ["darkgray"] = unchecked((int)0xFF444444), ["gray"] = unchecked((int)0xFF888888),
-            ["lightgray"] = unchecked((int)0xFFCCCCCC), ["white"] = unchecked((int)0xFFFFFFFF), ["red"] = unchecked((int)0xFFFF0000),
-            ["green"] = unchecked((int)0xFF00FF00), ["blue"] = unchecked((int)0xFF0000FF), ["yellow"] = unchecked((int)0xFFFFFF00),
-            ["cyan"] = unchecked((int)0xFF00FFFF), ["magenta"] = unchecked((int)0xFFFF00FF), ["transparent"] = 0,
-        };
-
-        /// <summary>#RRGGBB, #AARRGGBB or a colour name, as android.graphics.Color.parseColor reads them.</summary>
+        /// <summary>#RRGGBB or #AARRGGBB, as android.graphics.Color.parseColor reads them.</summary>
         public static Color ParseColor(string colorString)
         {
             if (colorString.StartsWith("#") && (colorString.Length == 7 || colorString.Length == 9)
                 && uint.TryParse(colorString.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out uint value))
                 return new Color(unchecked((int)(colorString.Length == 7 ? value | 0xFF000000 : value)));
-            if (names.TryGetValue(colorString.ToLowerInvariant(), out int named))
-                return new Color(named);
             throw new ArgumentException("Unknown color");
         }
 
@@ -78,18 +67,16 @@ namespace Android.Graphics
 
         public sealed class CompressFormat : Java.Lang.Object
         {
-            CompressFormat(string name) { Name = name; }
+            CompressFormat() { }
 
-            internal string Name { get; }
-            public static CompressFormat Jpeg { get; } = new CompressFormat("JPEG");
-            public static CompressFormat Png { get; } = new CompressFormat("PNG");
-            public static CompressFormat Webp { get; } = new CompressFormat("WEBP");
+            public static CompressFormat Jpeg { get; } = new CompressFormat();
+            public static CompressFormat Png { get; } = new CompressFormat();
         }
     }
 
     public static class BitmapFactory
     {
-        /// <summary>The image in data[offset..offset+length], or null when the bytes are no PNG, JPEG, GIF or WebP image.</summary>
+        /// <summary>The image in data[offset..offset+length], or null when the bytes are no PNG, JPEG or GIF image.</summary>
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
         {
             var b = new byte[length];
@@ -98,8 +85,6 @@ namespace Android.Graphics
                 return new Bitmap(b, Bitmap.CompressFormat.Png, Big(b, 16), Big(b, 20));
             if (length > 10 && b[0] == 'G' && b[1] == 'I' && b[2] == 'F')
                 return new Bitmap(b, null, b[6] | b[7] << 8, b[8] | b[9] << 8);
-            if (length > 16 && b[0] == 'R' && b[1] == 'I' && b[2] == 'F' && b[3] == 'F' && b[8] == 'W' && b[9] == 'E' && b[10] == 'B' && b[11] == 'P')
-                return new Bitmap(b, Bitmap.CompressFormat.Webp, 0, 0);
             if (length > 4 && b[0] == 0xFF && b[1] == 0xD8)
             {
                 // Walk the JPEG segments to the frame header (SOFn) that holds the size.
@@ -125,11 +110,10 @@ namespace Android.Graphics
 
     public partial class Paint : Java.Lang.Object
     {
-        public Style PaintStyle { get; private set; }
         public Color Color { get; set; }
         public float StrokeWidth { get; set; }
 
-        public void SetStyle(Style style) => PaintStyle = style;
+        public void SetStyle(Style style) { }
 
         public sealed class Style : Java.Lang.Object
         {
@@ -139,13 +123,10 @@ namespace Android.Graphics
         }
     }
 
-    /// <summary>Records what is drawn on it.</summary>
+    /// <summary>Nothing here shows drawing: the host never calls OnDraw.</summary>
     public partial class Canvas : Java.Lang.Object
     {
-        public List<string> Drawn { get; } = new List<string>();
-
-        public void DrawRect(float left, float top, float right, float bottom, Paint paint) =>
-            Drawn.Add(FormattableString.Invariant($"rect {left},{top},{right},{bottom} {paint.Color}"));
+        public void DrawRect(float left, float top, float right, float bottom, Paint paint) { }
     }
 
     public partial class Typeface : Java.Lang.Object
@@ -175,12 +156,8 @@ namespace Android.Graphics.Drawables
 
     public partial class AnimationDrawable : Drawable
     {
-        internal AnimationDrawable(int[] frames) { Frames = frames; }
+        internal AnimationDrawable() { }
 
-        /// <summary>The drawable ids of the frames.</summary>
-        public int[] Frames { get; }
-        public bool IsRunning { get; private set; }
-
-        public void Start() => IsRunning = true;
+        public void Start() { }
     }
 }

@@ -34,10 +34,10 @@ namespace Android.App
         public static string FilesDir => Path.Combine(DataDir, "files");
         public static string PackageName { get; private set; }
         public static string VersionName { get; private set; }
-        /// <summary>The device's screen; set it before Start.</summary>
-        public static DisplayMetrics Display { get; } = new DisplayMetrics { WidthPixels = 1080, HeightPixels = 1920, Density = 2.625f, DensityDpi = 420 };
+        /// <summary>The device's screen; the device sets it before Start.</summary>
+        public static DisplayMetrics Display { get; } = new DisplayMetrics();
         /// <summary>How long the speech engine takes to speak one utterance.</summary>
-        public static TimeSpan SpeechTime { get; set; } = TimeSpan.FromMilliseconds(50);
+        internal static readonly TimeSpan SpeechTime = TimeSpan.FromMilliseconds(50);
 
         public static readonly List<Intent> Intents = new List<Intent>();
         public static readonly List<AlertDialog> Dialogs = new List<AlertDialog>();

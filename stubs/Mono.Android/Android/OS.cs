@@ -28,8 +28,6 @@ namespace Android.OS
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-        public IReadOnlyDictionary<string, object> Values => values;
-
         public void PutInt(string key, int value) => values[key] = value;
         public void PutString(string key, string value) => values[key] = value;
         public int GetInt(string key) => values.TryGetValue(key, out var value) && value is int i ? i : 0;

@@ -42,16 +42,12 @@ namespace Android.Speech.Tts
             });
         }
 
-        public Java.Util.Locale Language { get; private set; }
         public bool IsSpeaking { get; private set; }
 
         /// <summary>Fails until the engine is bound.</summary>
         public LanguageAvailableResult SetLanguage(Java.Util.Locale loc)
         {
-            if (!ready)
-                return LanguageAvailableResult.NotSupported;
-            Language = loc;
-            return LanguageAvailableResult.CountryAvailable;
+            return ready ? LanguageAvailableResult.CountryAvailable : LanguageAvailableResult.NotSupported;
         }
 
         public OperationResult SetOnUtteranceCompletedListener(IOnUtteranceCompletedListener listener)

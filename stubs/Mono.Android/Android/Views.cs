@@ -58,11 +58,7 @@ namespace Android.Views
         public bool DrawingCacheEnabled { get; set; }
         public DrawingCacheQuality DrawingCacheQuality { get; set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
-        public float X { get; private set; }
-        public float Y { get; private set; }
         public int BackgroundColor { get; private set; }
-        public int BackgroundResource { get; private set; }
-        public int MinimumWidth { get; private set; }
         public int MinimumHeight => minimumHeight;
         public int MeasuredHeight { get; private set; }
 
@@ -91,11 +87,11 @@ namespace Android.Views
             return click != null;
         }
 
-        public void SetX(float x) => X = x;
-        public void SetY(float y) => Y = y;
+        public void SetX(float x) { }
+        public void SetY(float y) { }
         public void SetBackgroundColor(Color color) => BackgroundColor = color;
-        public void SetBackgroundResource(int resid) => BackgroundResource = resid;
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public void SetBackgroundResource(int resid) { }
+        public void SetMinimumWidth(int minWidth) { }
         public void SetMinimumHeight(int minHeight) => minimumHeight = minHeight;
         public void SetPadding(int left, int top, int right, int bottom) { }
 
@@ -206,7 +202,7 @@ namespace Android.Views
             view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             var text = (string)element.Attribute(android + "text");
             if (view is TextView textView && text != null)
-                textView.Text = AppResources.Text(text);
+                textView.Text = text;
             var src = (string)element.Attribute(android + "src");
             if (view is ImageView imageView && src != null)
                 imageView.SetImageResource(AppResources.Id(src));

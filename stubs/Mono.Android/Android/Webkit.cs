@@ -17,27 +17,23 @@ namespace Android.Webkit
         public string Url { get; private set; }
         /// <summary>The HTML given by LoadData/LoadDataWithBaseURL; null after LoadUrl.</summary>
         public string Data { get; private set; }
-        public string MimeType { get; private set; }
 
         public void LoadUrl(string url)
         {
             Url = url;
             Data = null;
-            MimeType = null;
         }
 
         public void LoadData(string data, string mimeType, string encoding)
         {
             Url = "data:" + mimeType + "," + data;
             Data = data;
-            MimeType = mimeType;
         }
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
             Url = baseUrl ?? "about:blank";
             Data = data;
-            MimeType = mimeType;
         }
 
         public void SetWebViewClient(WebViewClient client) => this.client = client;

@@ -25,16 +25,14 @@ namespace Android.Widget
             set => text = value ?? "";
         }
 
-        public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
-        public TypefaceStyle TypefaceStyle { get; private set; }
         public float TextSize { get; set; } = 14;
         public GravityFlags Gravity { get; set; }
         public int Width { get; private set; }
         public int Height { get; private set; }
         public int MinHeight { get; private set; }
 
-        public void SetTextColor(Color color) => CurrentTextColor = color;
-        public void SetTypeface(Typeface tf, TypefaceStyle style) => TypefaceStyle = style;
+        public void SetTextColor(Color color) { }
+        public void SetTypeface(Typeface tf, TypefaceStyle style) { }
         public void SetWidth(int pixels) => Width = pixels;
         public void SetHeight(int pixels) => Height = pixels;
         public void SetMinHeight(int minHeight) => MinHeight = minHeight;
@@ -69,7 +67,7 @@ namespace Android.Widget
                 if (isChecked == value)
                     return;
                 isChecked = value;
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
             }
         }
 
@@ -84,9 +82,6 @@ namespace Android.Widget
 
         public partial class CheckedChangeEventArgs : EventArgs
         {
-            public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
-
-            public bool IsChecked { get; }
         }
     }
 
@@ -105,8 +100,6 @@ namespace Android.Widget
         public int ImageResource { get; private set; }
         public Bitmap ImageBitmap { get; private set; }
         public Drawable ImageDrawable { get; private set; }
-        public int MaxWidth { get; private set; }
-        public int MaxHeight { get; private set; }
 
         public void SetImageResource(int resId)
         {
@@ -128,8 +121,8 @@ namespace Android.Widget
         }
 
         public void SetScaleType(ScaleType scaleType) { }
-        public void SetMaxWidth(int maxWidth) => MaxWidth = maxWidth;
-        public void SetMaxHeight(int maxHeight) => MaxHeight = maxHeight;
+        public void SetMaxWidth(int maxWidth) { }
+        public void SetMaxHeight(int maxHeight) { }
 
         public sealed class ScaleType : Java.Lang.Object
         {
@@ -192,18 +185,9 @@ namespace Android.Widget
 
         public partial class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
-            {
-                Parent = parent;
-                View = view;
-                Position = position;
-                Id = id;
-            }
+            public ItemClickEventArgs(int position) { Position = position; }
 
-            public AdapterView Parent { get; }
-            public View View { get; }
             public int Position { get; }
-            public long Id { get; }
         }
     }
 
@@ -243,7 +227,7 @@ namespace Android.Widget
         public bool PerformItemClick(View view, int position, long id)
         {
             var click = ItemClick;
-            click?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
+            click?.Invoke(this, new ItemClickEventArgs(position));
             return click != null;
         }
 

@@ -82,23 +82,15 @@ namespace Android.Gms.Maps.Model
 {
     public sealed partial class LatLng : Java.Lang.Object
     {
-        public LatLng(double latitude, double longitude)
-        {
-            Latitude = latitude;
-            Longitude = longitude;
-        }
-
-        public double Latitude { get; }
-        public double Longitude { get; }
+        public LatLng(double latitude, double longitude) { }
     }
 
     public sealed partial class MarkerOptions : Java.Lang.Object
     {
-        public LatLng Position { get; private set; }
         public string Title { get; private set; }
         public string Snippet { get; private set; }
 
-        public MarkerOptions SetPosition(LatLng latlng) { Position = latlng; return this; }
+        public MarkerOptions SetPosition(LatLng latlng) => this;
         public MarkerOptions SetTitle(string title) { Title = title; return this; }
         public MarkerOptions SetSnippet(string snippet) { Snippet = snippet; return this; }
     }
@@ -110,12 +102,10 @@ namespace Android.Gms.Maps.Model
         internal Marker(GoogleMap map, MarkerOptions options)
         {
             this.map = map;
-            Position = options.Position;
             Title = options.Title;
             Snippet = options.Snippet;
         }
 
-        public LatLng Position { get; }
         public string Title { get; }
         public string Snippet { get; }
 

@@ -9,16 +9,9 @@ namespace Java.Util
 	{
 		public Locale (string language, string country)
 		{
-			Language = language;
-			Country = country;
 		}
 
 		public static Locale Us { get; } = new Locale ("en", "US");
-
-		public string Language { get; }
-		public string Country { get; }
-
-		public override string ToString () => Language + "_" + Country;
 	}
 
 	[Register ("java/util/Date", DoNotGenerateAcw=true)]

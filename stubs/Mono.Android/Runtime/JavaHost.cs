@@ -111,13 +111,18 @@ namespace Android.Runtime
 			return result;
 		}
 
+		// The type, its bases and its interfaces.
+		static IEnumerable<Type> Lineage (Type type)
+		{
+			for (var t = type; t != null; t = t.BaseType)
+				yield return t;
+			foreach (var t in type.GetInterfaces ())
+				yield return t;
+		}
+
 		static (RegisterAttribute, Type)? FindRegister (Type type, string name, string signature)
 		{
-			var types = new List<Type> ();
-			for (var t = type; t != null; t = t.BaseType)
-				types.Add (t);
-			types.AddRange (type.GetInterfaces ());
-			foreach (var t in types)
+			foreach (var t in Lineage (type))
 				foreach (var m in t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 					var r = m.GetCustomAttribute<RegisterAttribute> (false);
 					if (r != null && r.Name == name && r.Signature == signature)
@@ -215,13 +220,10 @@ namespace Android.Runtime
 			return values;
 		}
 
+		// JniArgumentValue has JValue's layout.
 		internal static unsafe object[] Decode (string signature, JniArgumentValue* args)
 		{
-			var kinds = ParameterKinds (signature);
-			var values = new object [kinds.Count];
-			for (int i = 0; i < values.Length; i++)
-				values [i] = Decode (kinds [i], args [i].z, args [i].i, args [i].j, args [i].f, args [i].d, args [i].l);
-			return values;
+			return Decode (signature, (JValue*) args);
 		}
 
 		static object Decode (char kind, bool z, int i, long j, float f, double d, IntPtr l)
@@ -295,11 +297,7 @@ namespace Android.Runtime
 		// The Java classes a managed type's objects belong to: the registered names of the type, its bases and interfaces.
 		static string[] ClassesOf (Type type)
 		{
-			var types = new List<Type> ();
-			for (var t = type; t != null; t = t.BaseType)
-				types.Add (t);
-			types.AddRange (type.GetInterfaces ());
-			var names = types.Select (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name).Where (n => n != null);
+			var names = Lineage (type).Select (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name).Where (n => n != null);
 			// A managed type with no Java name of its own gets one, as its Java callable wrapper would.
 			if (type.GetCustomAttribute<RegisterAttribute> (false) == null)
 				names = names.Prepend ("acw/" + type.FullName.Replace ('.', '/').Replace ('+', '_'));

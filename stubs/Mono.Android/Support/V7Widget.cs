@@ -16,10 +16,9 @@ namespace Android.Support.V7.Widget
         public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context) { }
 
-        public LayoutManager Layouter { get; private set; }
         public bool HasFixedSize { get; set; }
 
-        public void SetLayoutManager(LayoutManager layout) => Layouter = layout;
+        public void SetLayoutManager(LayoutManager layout) { }
         public void SetItemViewCacheSize(int size) { }
 
         public void SetAdapter(Adapter adapter)
