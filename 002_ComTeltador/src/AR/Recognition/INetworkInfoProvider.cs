@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Teltador.AR.Recognition {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.teltador.ar.recognition']/interface[@name='INetworkInfoProvider']"
 	[Register ("com/teltador/ar/recognition/INetworkInfoProvider", "", "Com.Teltador.AR.Recognition.INetworkInfoProviderInvoker")]
-	public interface INetworkInfoProvider : IJavaObject {
+	public partial interface INetworkInfoProvider : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.recognition']/interface[@name='INetworkInfoProvider']/method[@name='isConnectionAvailable' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register ("isConnectionAvailable", "(Landroid/content/Context;)Z", "GetIsConnectionAvailable_Landroid_content_Context_Handler:Com.Teltador.AR.Recognition.INetworkInfoProviderInvoker, Com.Teltador.AR.Recognition")]
