@@ -32,8 +32,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             }
             catch (System.Exception ex)
             {
-                // Copy failures are swallowed, and a partly written file can remain.
+                // Copy failures are passed on to the caller, and a partly written file can remain.
                 string strMessage = ex.Message;
+                throw;
             }
         }
     }
