@@ -239,6 +239,14 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                             {
                                 ZaldeLioConstants.newsVM = new NewsViewModel(ZaldeLioConstants.DBPath);
                             }
+                            if (NewsChannel.Count == 0 && NewsType != "")
+                            {
+                                if (ZaldeLioConstants.newsFiltersVM == null)
+                                {
+                                    ZaldeLioConstants.newsFiltersVM = new NewsFiltersViewModel(ZaldeLioConstants.DBPath);
+                                }
+                                NewsChannel.Add(ZaldeLioConstants.newsFiltersVM.GetNewsFilterByChannelTitle(NewsType));
+                            }
                             n = await ZaldeLioConstants.newsVM.GetMissingNotificationNews(strBody, NewsChannel);
 
                             if (!String.IsNullOrEmpty(n.PageBody))
@@ -530,7 +538,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         {
             Context ctx = Application.Context;
             using (var drawable = ctx.GetDrawable(drawablefileName))
-            using (Bitmap bmp = ((BitmapDrawable)drawable).Bitmap)
+            using (Bitmap bmp = ((BitmapDrawable)drawable).Bitmap.Copy(Bitmap.Config.Argb8888, false))
             {
                 var ms = new MemoryStream();
                 bmp.Compress(Bitmap.CompressFormat.Png, 100, ms);
@@ -606,7 +614,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 {
                     pr = null;
                     IsPlaying = false;
-                    ZaldeLioConstants.speaker.Stop();
+                    ZaldeLioConstants.speaker?.Stop();
                     ZaldeLioConstants.IsSpeechUtterancePaused = true;
                     ttsbutton.SetImageResource(Resource.Drawable.TL_R_TTS_Play);
                 }

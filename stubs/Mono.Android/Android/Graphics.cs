@@ -65,6 +65,20 @@ namespace Android.Graphics
 
         public void Recycle() => data = null;
 
+        public Bitmap Copy(Config config, bool isMutable)
+        {
+            if (IsRecycled)
+                throw new InvalidOperationException("Can't copy a recycled bitmap");
+            return new Bitmap(data, Format, Width, Height);
+        }
+
+        public sealed class Config : Java.Lang.Object
+        {
+            Config() { }
+
+            public static Config Argb8888 { get; } = new Config();
+        }
+
         public sealed class CompressFormat : Java.Lang.Object
         {
             CompressFormat() { }
