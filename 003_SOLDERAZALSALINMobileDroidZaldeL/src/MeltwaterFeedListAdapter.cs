@@ -91,8 +91,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
             if (noOfCells == 1)
             {
-                // In the one-cell layout, any exception, such as a malformed ArticleURL in the Uri
-                // constructor, is swallowed, and the row is returned as far as it was bound.
+                // In the one-cell layout, any exception is swallowed, and the row is returned as
+                // far as it was bound. An ArticleURL that is not a valid absolute URL gives an
+                // empty host.
                 try
                 {
                     inewsIndex = position;
@@ -100,9 +101,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     strTitle = obj.Title;
                     newsImage = obj.NewsImage;
                     strAuthor = obj.Author;
-                    Uri uri = new Uri(obj.ArticleURL);
+                    Uri uri;
+                    Uri.TryCreate(obj.ArticleURL, UriKind.Absolute, out uri);
 
-                    strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + uri.Host.Replace("www.", "");
+                    strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + (uri != null ? uri.Host.Replace("www.", "") : string.Empty);
 
                     if (view == null)
                     {
@@ -116,20 +118,24 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     // The URL in the Tag is what MeltwaterFeedCell_Click opens, so each clickable
                     // part of the cell gets the same URL.
                     txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    txtView.Click -= MeltwaterFeedCell_Click;
                     txtView.Click += MeltwaterFeedCell_Click;
 
                     txtView = view.FindViewById<TextView>(Resource.Id.txt_singleView_onlineNewsSource);
                     txtView.Text = strAuthor;
                     txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    txtView.Click -= MeltwaterFeedCell_Click;
                     txtView.Click += MeltwaterFeedCell_Click;
 
                     txtView = view.FindViewById<TextView>(Resource.Id.txt_singleView_lastModifiedDate);
                     txtView.Text = strPublishedDate;
                     txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    txtView.Click -= MeltwaterFeedCell_Click;
                     txtView.Click += MeltwaterFeedCell_Click;
 
                     ImageView imgView = view.FindViewById<ImageView>(Resource.Id.imgView_singleView_news);
                     imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    imgView.Click -= MeltwaterFeedCell_Click;
                     imgView.Click += MeltwaterFeedCell_Click;
 
                     // Articles without image bytes show the bundled default picture.
@@ -143,15 +149,18 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         Bitmap bitmap = BitmapFactory.DecodeByteArray(newsImage, 0, newsImage.Length);
                         imgView.SetImageBitmap(bitmap);
                         imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                        imgView.Click -= MeltwaterFeedCell_Click;
                         imgView.Click += MeltwaterFeedCell_Click;
                     }                  
                     
                     View view_LrgRdngArrow = view.FindViewById<View>(Resource.Id.view_singleView_rdngArrow);
                     view_LrgRdngArrow.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    view_LrgRdngArrow.Click -= MeltwaterFeedCell_Click;
                     view_LrgRdngArrow.Click += MeltwaterFeedCell_Click;
 
                     View view_SmlRdngArrow = view.FindViewById<View>(Resource.Id.view_singleView_rdngArrow_sml);
                     view_SmlRdngArrow.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    view_SmlRdngArrow.Click -= MeltwaterFeedCell_Click;
                     view_SmlRdngArrow.Click += MeltwaterFeedCell_Click;
 
                     // Visited articles are looked up by URL in the shared MeltWaterVisitedItems
@@ -166,7 +175,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             else if (noOfCells == 2)
             {
                 // In the two-cell layout there is no try block, so an index past the end of the
-                // list or an invalid URL throws out of GetView.
+                // list throws out of GetView.
                 inewsIndex = (position * noOfCells);
 
                 /* data binding for the left cell of the row*/
@@ -176,9 +185,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 strAuthor = obj.Author;
                 
                 // The Uri is built only to read its host for the date line.
-                Uri uri = new Uri(obj.ArticleURL);
+                Uri uri;
+                Uri.TryCreate(obj.ArticleURL, UriKind.Absolute, out uri);
 
-                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + uri.Host.Replace("www.", "");
+                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + (uri != null ? uri.Host.Replace("www.", "") : string.Empty);
 
                 if (view == null)
                 {
@@ -190,21 +200,25 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 txtView.Text = strTitle;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
 
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_DoubleView_onlineNewsSource);
                 txtView.Text = strAuthor;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
 
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_DoubleView_lastModifiedDate);
                 txtView.Text = strPublishedDate;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 ImageView imgView = view.FindViewById<ImageView>(Resource.Id.imgView_doubleView_news);
                 imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                imgView.Click -= MeltwaterFeedCell_Click;
                 imgView.Click += MeltwaterFeedCell_Click;
 
                 if (newsImage == null)
@@ -216,13 +230,14 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     Bitmap bitmap = BitmapFactory.DecodeByteArray(newsImage, 0, newsImage.Length);
                     imgView.SetImageBitmap(bitmap);
                     imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    imgView.Click -= MeltwaterFeedCell_Click;
                     imgView.Click += MeltwaterFeedCell_Click;
                 }
 
 
                 if (ZaldeLioConstants.MeltWaterVisitedItems.Contains(obj.ArticleURL))
                 {
-                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_singleView_title),"");
+                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_doubleView_title),"");
                 }
 
 
@@ -233,28 +248,32 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 newsImage = obj.NewsImage;
                 strAuthor = obj.Author;
                 
-                uri = new Uri(obj.ArticleURL);
+                Uri.TryCreate(obj.ArticleURL, UriKind.Absolute, out uri);
 
-                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + uri.Host.Replace("www.", "");
+                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + (uri != null ? uri.Host.Replace("www.", "") : string.Empty);
 
                 /* Display image or title or description or Author or posted date.*/
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_doubleView_title_second);
                 txtView.Text = strTitle;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_DoubleView_onlineNewsSource_second);
                 txtView.Text = strAuthor;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_DoubleView_lastModifiedDate_second);
                 txtView.Text = strPublishedDate;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 imgView = view.FindViewById<ImageView>(Resource.Id.imgView_doubleView_news_second);
                 imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                imgView.Click -= MeltwaterFeedCell_Click;
                 imgView.Click += MeltwaterFeedCell_Click;
 
                 if (newsImage == null)
@@ -266,11 +285,12 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     Bitmap bitmap = BitmapFactory.DecodeByteArray(newsImage, 0, newsImage.Length);
                     imgView.SetImageBitmap(bitmap);
                     imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    imgView.Click -= MeltwaterFeedCell_Click;
                     imgView.Click += MeltwaterFeedCell_Click;
                 }
                 if (ZaldeLioConstants.MeltWaterVisitedItems.Contains(obj.ArticleURL))
                 {
-                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_singleView_title), "");
+                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_doubleView_title_second), "");
                 }
 
             }
@@ -286,9 +306,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 newsImage = obj.NewsImage;
                 strAuthor = obj.Author;
 
-                Uri uri = new Uri(obj.ArticleURL);
+                Uri uri;
+                Uri.TryCreate(obj.ArticleURL, UriKind.Absolute, out uri);
 
-                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + uri.Host.Replace("www.", "");
+                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + (uri != null ? uri.Host.Replace("www.", "") : string.Empty);
 
                 if (view == null)
                 {
@@ -299,20 +320,24 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 TextView txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_title);
                 txtView.Text = strTitle;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_onlineNewsSource);
                 txtView.Text = strAuthor;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_lastModifiedDate);
                 txtView.Text = strPublishedDate;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 ImageView imgView = view.FindViewById<ImageView>(Resource.Id.imgView_newsImage);
                 imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                imgView.Click -= MeltwaterFeedCell_Click;
                 imgView.Click += MeltwaterFeedCell_Click;
 
                 // In the three-cell layout, articles without an image fall back to the newspaper
@@ -326,12 +351,13 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     Bitmap bitmap = BitmapFactory.DecodeByteArray(newsImage, 0, newsImage.Length);
                     imgView.SetImageBitmap(bitmap);
                     imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    imgView.Click -= MeltwaterFeedCell_Click;
                     imgView.Click += MeltwaterFeedCell_Click;
                 }
 
                 if (ZaldeLioConstants.MeltWaterVisitedItems.Contains(obj.ArticleURL))
                 {
-                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_singleView_title), "");
+                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_tripleView_title), "");
                 }
 
                 /*data binding for the second cell of the row*/
@@ -341,28 +367,32 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 newsImage = obj.NewsImage;
                 strAuthor = obj.Author;
                 
-                uri = new Uri(obj.ArticleURL);
+                Uri.TryCreate(obj.ArticleURL, UriKind.Absolute, out uri);
 
-                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + uri.Host.Replace("www.", "");
+                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + (uri != null ? uri.Host.Replace("www.", "") : string.Empty);
 
                 /* Display image or title or description or Author or posted date.*/
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_title_second);
                 txtView.Text = strTitle;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_onlineNewsSource_second);
                 txtView.Text = strAuthor;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_lastModifiedDate_second);
                 txtView.Text = strPublishedDate;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 imgView = view.FindViewById<ImageView>(Resource.Id.imgView_newsImage_second);
                 imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                imgView.Click -= MeltwaterFeedCell_Click;
                 imgView.Click += MeltwaterFeedCell_Click;
 
                 if (newsImage == null)
@@ -374,11 +404,12 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     Bitmap bitmap = BitmapFactory.DecodeByteArray(newsImage, 0, newsImage.Length);
                     imgView.SetImageBitmap(bitmap);
                     imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    imgView.Click -= MeltwaterFeedCell_Click;
                     imgView.Click += MeltwaterFeedCell_Click;
                 }
                 if (ZaldeLioConstants.MeltWaterVisitedItems.Contains(obj.ArticleURL))
                 {
-                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_singleView_title), "");
+                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_tripleView_title_second), "");
                 }
 
                 /*data binding for the last cell of the row*/
@@ -388,28 +419,32 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 newsImage = obj.NewsImage;
                 strAuthor = obj.Author;
                 
-                uri = new Uri(obj.ArticleURL);
+                Uri.TryCreate(obj.ArticleURL, UriKind.Absolute, out uri);
 
-                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + uri.Host.Replace("www.", "");
+                strPublishedDate = (obj.PublishedDate.ToString("G", CultureInfo.CreateSpecificCulture("en-us"))) + " | " + (uri != null ? uri.Host.Replace("www.", "") : string.Empty);
 
                 /* Display image or title or description or Author or posted date.*/
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_title_three);
                 txtView.Text = strTitle;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_onlineNewsSource_three);
                 txtView.Text = strAuthor;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 txtView = view.FindViewById<TextView>(Resource.Id.txt_tripleView_lastModifiedDate_three);
                 txtView.Text = strPublishedDate;
                 txtView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                txtView.Click -= MeltwaterFeedCell_Click;
                 txtView.Click += MeltwaterFeedCell_Click;
 
                 imgView = view.FindViewById<ImageView>(Resource.Id.imgView_newsImage_three);
                 imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                imgView.Click -= MeltwaterFeedCell_Click;
                 imgView.Click += MeltwaterFeedCell_Click;
 
                 if (newsImage == null)
@@ -421,11 +456,12 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     Bitmap bitmap = BitmapFactory.DecodeByteArray(newsImage, 0, newsImage.Length);
                     imgView.SetImageBitmap(bitmap);
                     imgView.Tag = (Java.Lang.Object)obj.ArticleURL;
+                    imgView.Click -= MeltwaterFeedCell_Click;
                     imgView.Click += MeltwaterFeedCell_Click;
                 }
                 if (ZaldeLioConstants.MeltWaterVisitedItems.Contains(obj.ArticleURL))
                 {
-                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_singleView_title), "");
+                    Set_SelectedCell(view.FindViewById<TextView>(Resource.Id.txt_tripleView_title_three), "");
                 }
             }
            
