@@ -203,9 +203,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                             if (ZaldeLioConstants.newsVM == null)
                                 ZaldeLioConstants.newsVM = new NewsViewModel(ZaldeLioConstants.DBPath);
 
-                            // If the retry returns null, n.PageBody throws and the outer catch
-                            // ends setup with a half-built screen.
-                            n = await ZaldeLioConstants.newsVM.GetMissingNotificationNews(strBody, NewsChannel);
+                            // If the retry returns null, an empty item takes its place so the
+                            // fallback dialog below is shown.
+                            n = (await ZaldeLioConstants.newsVM.GetMissingNotificationNews(strBody, NewsChannel)) ?? new NewsItem();
                             if (!string.IsNullOrEmpty(n.PageBody))
                             {
                                 PageBody = n.PageBody;
@@ -358,9 +358,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 if (Module.ToLower().Contains("acquipedia"))
                 {
                     // ACQItem is created before the lookup, but the lookup can set it to null. If
-                    // it does, this line throws and the outer catch stops setup before the body is
-                    // loaded.
-                    if (!string.IsNullOrEmpty(ACQItem.PrimaryFunctionalArea))
+                    // it does, the functional area is skipped and the body is still loaded.
+                    if (ACQItem != null && !string.IsNullOrEmpty(ACQItem.PrimaryFunctionalArea))
                     {
                         this.author.TextSize = 15;
                         this.author.Text = "Primary Functional Area : " + ACQItem.PrimaryFunctionalArea;
@@ -385,10 +384,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     }
                     ART_URL = "https://www.zalsalin.edu/glossary";
                     view.LayoutParameters = new Android.Widget.RelativeLayout.LayoutParams(-1, 75 * (int)this.Resources.DisplayMetrics.Density);
-                    // GlItem is null here if the REST fetch returned nothing, and that throws into
-                    // the outer catch. Titles over 70 characters get a taller author row, on the
+                    // GlItem is null here if the REST fetch returned nothing, and then the shorter
+                    // author row is used. Titles over 70 characters get a taller author row, on the
                     // assumption that they wrap.
-                    if (GlItem.Title.Length > 70)
+                    if (GlItem != null && GlItem.Title != null && GlItem.Title.Length > 70)
                     {
                         author.LayoutParameters = new Android.Widget.RelativeLayout.LayoutParams(-1, 50 * (int)this.Resources.DisplayMetrics.Density);
                     }
@@ -407,7 +406,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     view.Visibility = ViewStates.Visible;
                     // Only news shows a banner, using the stored image bytes or a default drawable
                     // when none are stored.
-                    if (n.NewsImage != null)
+                    if (n != null && n.NewsImage != null)
                     {
                         Bitmap image = BitmapFactory.DecodeByteArray(n.NewsImage, 0, n.NewsImage.Length);
                         view.SetImageBitmap(image);
@@ -544,8 +543,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     textTospeechViewMdl = null;
                     IsPlaying = false;
                     // The speaker is shared and may still be null if no speech was ever started in
-                    // this process. Here this code assumes it was set.
-                    ZaldeLioConstants.speaker.Stop();
+                    // this process, so it is checked before stopping.
+                    if (ZaldeLioConstants.speaker != null)
+                        ZaldeLioConstants.speaker.Stop();
                     ZaldeLioConstants.IsSpeechUtterancePaused = true;
                     ttsbutton.SetImageResource(Resource.Drawable.spkr);
                 }
@@ -568,9 +568,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         // left unchanged.
                         if (n.PageBody != "")
                         {
-                            string textMessage = Regex.Replace(m.Title, "<.*?>", String.Empty).Replace("ZALSALIN", "D A U").Replace("dod", "D O D") +
+                            string textMessage = Regex.Replace(m.Title ?? String.Empty, "<.*?>", String.Empty).Replace("ZALSALIN", "D A U").Replace("dod", "D O D") +
                             Regex.Replace(author.Text, "<.*?>", String.Empty).Replace("ZALSALIN", "D A U").Replace("dod", "D O D") +
-                            Regex.Replace(m.PublishDate, "<.*?>", String.Empty) +
+                            Regex.Replace(m.PublishDate ?? String.Empty, "<.*?>", String.Empty) +
                             Regex.Replace(m.PageBody, "<.*?>", String.Empty).Replace("ZALSALIN", "D A U").Replace("dod", "D O D");
 
                             ZaldeLioConstants.speaker = textTospeechViewMdl.Speak(textMessage);
