@@ -81,6 +81,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 if (!string.IsNullOrEmpty(strSaveChannels))
                 {
                     string[] filtersArray = strSaveChannels.Split('#');
+                    NewsChannel = new List<NewsFilterItem>();
                     // Channels keep the order of ListNewsFilters, not the order of the preference
                     // string. A short name that appears twice in the preference still adds its
                     // channel only once.
