@@ -91,14 +91,17 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     // URL by position, so every tag built in this method must keep that field
                     // order.
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.detailTextView);
                     titleTextView.Text = body;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.publishDateTextView);
                     titleTextView.Text = item.PublishDate;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     ImageView imageView = view.FindViewById<ImageView>(Resource.Id.newsImageView);
                     // Articles without image bytes get the placeholder drawable instead of a
@@ -111,6 +114,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         imageView.SetImageBitmap(bitmap);
                     }
                     imageView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    imageView.Click -= NewsCell_Click;
                     imageView.Click += NewsCell_Click;
 
                     CardView cardView = view.FindViewById<CardView>(Resource.Id.ncardView);
@@ -145,14 +149,17 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     var titleTextView = view.FindViewById<TextView>(Resource.Id.title1TextView);
                     titleTextView.Text = item.Title;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.detail1TextView);
                     titleTextView.Text = body;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.publishDate1TextView);
                     titleTextView.Text = item.PublishDate;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
 
                     ImageView imageView = view.FindViewById<ImageView>(Resource.Id.news1ImageView);
@@ -164,6 +171,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         imageView.SetImageBitmap(bitmap);
                     }
                     imageView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl + "#" + item.PageUrl;
+                    imageView.Click -= NewsCell_Click;
                     imageView.Click += NewsCell_Click;
                     CardView cardView = view.FindViewById<CardView>(Resource.Id.nimageCardView);
                     if (ZaldeLioConstants.NewsVisitedItems.Contains(item.PageUrl))
@@ -181,14 +189,17 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     titleTextView = view.FindViewById<TextView>(Resource.Id.title2TextView);
                     titleTextView.Text = item.Title;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.detail2TextView);
                     titleTextView.Text = body;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.publishDate2TextView);
                     titleTextView.Text = item.PublishDate;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     ImageView imageView1 = view.FindViewById<ImageView>(Resource.Id.news2ImageView);
                     if (byteArray == null)
@@ -199,6 +210,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         imageView1.SetImageBitmap(bitmap);
                     }
                     imageView1.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    imageView1.Click -= NewsCell_Click;
                     imageView1.Click += NewsCell_Click;
                     cardView = view.FindViewById<CardView>(Resource.Id.nimage1CardView);
                     if (ZaldeLioConstants.NewsVisitedItems.Contains(item.PageUrl))
@@ -227,14 +239,17 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     var titleTextView = view.FindViewById<TextView>(Resource.Id.title3TextView);
                     titleTextView.Text = item.Title;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.detail3TextView);
                     titleTextView.Text = body;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.publishDate3TextView);
                     titleTextView.Text = item.PublishDate;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
 
                     ImageView imageView = view.FindViewById<ImageView>(Resource.Id.news3ImageView);
@@ -246,6 +261,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         imageView.SetImageBitmap(bitmap);
                     }
                     imageView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    imageView.Click -= NewsCell_Click;
                     imageView.Click += NewsCell_Click;
                     CardView cardView = view.FindViewById<CardView>(Resource.Id.nimage2CardView);
                     if (ZaldeLioConstants.NewsVisitedItems.Contains(item.PageUrl))
@@ -264,14 +280,17 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     titleTextView = view.FindViewById<TextView>(Resource.Id.title4TextView);
                     titleTextView.Text = item.Title;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.detail4TextView);
                     titleTextView.Text = body;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.publishDate4TextView);
                     titleTextView.Text = item.PublishDate;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     ImageView imageView1 = view.FindViewById<ImageView>(Resource.Id.news4ImageView);
                     if (byteArray == null)
@@ -282,6 +301,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         imageView1.SetImageBitmap(bitmap);
                     }
                     imageView1.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    imageView1.Click -= NewsCell_Click;
                     imageView1.Click += NewsCell_Click;
                     cardView = view.FindViewById<CardView>(Resource.Id.nimage3CardView);
                     if (ZaldeLioConstants.NewsVisitedItems.Contains(item.PageUrl))
@@ -298,14 +318,17 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     titleTextView = view.FindViewById<TextView>(Resource.Id.title5TextView);
                     titleTextView.Text = item.Title;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.detail5TextView);
                     titleTextView.Text = body;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     titleTextView = view.FindViewById<TextView>(Resource.Id.publishDate5TextView);
                     titleTextView.Text = item.PublishDate;
                     titleTextView.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    titleTextView.Click -= NewsCell_Click;
                     titleTextView.Click += NewsCell_Click;
                     ImageView imageView2 = view.FindViewById<ImageView>(Resource.Id.news5ImageView);
                     if (byteArray == null)
@@ -316,6 +339,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         imageView2.SetImageBitmap(bitmap);
                     }
                     imageView2.Tag = item.ID + "#" + item.Title + "#" + item.Tag + "#" + item.PageUrl;
+                    imageView2.Click -= NewsCell_Click;
                     imageView2.Click += NewsCell_Click;
                     cardView = view.FindViewById<CardView>(Resource.Id.nimage4CardView);
                     if (ZaldeLioConstants.NewsVisitedItems.Contains(item.PageUrl))
@@ -333,11 +357,12 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         }
 
         /// <summary>
-        /// Turns the HTML page body into one line of plain text for the summary; a null body throws
-        /// here and, inside GetView, ends up in the empty catch.
+        /// Turns the HTML page body into one line of plain text for the summary; a null body gives
+        /// an empty summary.
         /// </summary>
         private String PageBodyFormat(String PageBody)
         {
+            PageBody = PageBody ?? String.Empty;
             // Newlines are replaced first because '.' in the pattern below does not match a
             // newline, so a tag split across lines would otherwise stay in the text.
             PageBody = PageBody.Replace("\n", " ");
