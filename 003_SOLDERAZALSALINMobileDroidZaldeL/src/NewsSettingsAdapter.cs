@@ -128,6 +128,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             {
                 holder.SettingsSwitch.Visibility = ViewStates.Invisible;
             }
+            else
+            {
+                holder.SettingsSwitch.Visibility = ViewStates.Visible;
+            }
 
             if (holder.Name.Text.ToLower().Contains("seperator"))
             {
@@ -135,6 +139,12 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 holder.Name.Text = "";
             }
 
+
+            if (holder.SwitchHandler != null)
+            {
+                holder.SettingsSwitch.CheckedChange -= holder.SwitchHandler;
+                holder.SwitchHandler = null;
+            }
 
             if (holder.Name.Text.ToLower().Contains("news/blogs notifications"))
             {
@@ -155,9 +165,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 {
                     holder.SettingsSwitch.Checked = true;
                 }
-                // A new handler is added on every GetView call, so a reused row fires every
-                // handler it has collected.
-                holder.SettingsSwitch.CheckedChange += (sender, e) =>
+                holder.SettingsSwitch.CheckedChange += holder.SwitchHandler = (sender, e) =>
                 {
                     MyEventArgs myEventArgs = new MyEventArgs();
                     myEventArgs.position = position;
@@ -170,7 +178,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
             {
                 // This handler is added before Checked is set below, so setting the stored state
                 // raises it at once. The IsShown check in the handler limits what that triggers.
-                holder.SettingsSwitch.CheckedChange += (sender, e) =>
+                holder.SettingsSwitch.CheckedChange += holder.SwitchHandler = (sender, e) =>
                 {
                     MyEventArgs myEventArgs = new MyEventArgs();
                     myEventArgs.position = position;
@@ -201,7 +209,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 if (filters != null)
                 {
                     var item = filters[position];
-                    holder.SettingsSwitch.CheckedChange += (sender, e) =>
+                    holder.SettingsSwitch.CheckedChange += holder.SwitchHandler = (sender, e) =>
                     {
                         MyEventArgs myEventArgs = new MyEventArgs();
                         myEventArgs.position = position;
@@ -237,7 +245,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 if (resources != null)
                 {
                     var item = resources[position];
-                    holder.SettingsSwitch.CheckedChange += (sender, e) =>
+                    holder.SettingsSwitch.CheckedChange += holder.SwitchHandler = (sender, e) =>
                     {
                         MyEventArgs myEventArgs = new MyEventArgs();
                         myEventArgs.position = position;
@@ -448,6 +456,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
     {
         public TextView Name { get; set; }
         public Switch SettingsSwitch { get; set; }
+        public EventHandler<CompoundButton.CheckedChangeEventArgs> SwitchHandler { get; set; }
 
     }
     public class MyEventArgs : EventArgs
