@@ -99,6 +99,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 textView = view.FindViewById<TextView>(Resource.Id.cell1_Text);
                 var resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell1_Image);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 // This bounds check lets the last row be partly or fully empty without reading
                 // past the end of ResourceList.
@@ -134,6 +136,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 1;
                 textView = view.FindViewById<TextView>(Resource.Id.cell2_Text);
                 var resourceImageView2 = view.FindViewById<ImageView>(Resource.Id.cell2_Image);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView2.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -157,6 +161,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 2;
                 textView = view.FindViewById<TextView>(Resource.Id.cell3_Text);
                 var resourceImageView3 = view.FindViewById<ImageView>(Resource.Id.cell3_Image);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView3.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -193,6 +199,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 textView = view.FindViewById<TextView>(Resource.Id.cell1_Text_5col);
                 var resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell1_Image_5col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -216,6 +224,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 1;
                 textView = view.FindViewById<TextView>(Resource.Id.cell2_Text_5col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell2_Image_5col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -239,6 +249,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 2;
                 textView = view.FindViewById<TextView>(Resource.Id.cell3_Text_5col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell3_Image_5col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -262,6 +274,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 3;
                 textView = view.FindViewById<TextView>(Resource.Id.cell4_Text_5col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell4_Image_5col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -285,6 +299,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 4;
                 textView = view.FindViewById<TextView>(Resource.Id.cell5_Text_5col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell5_Image_5col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -318,6 +334,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 textView = view.FindViewById<TextView>(Resource.Id.cell1_Text_7col);
                 var resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell1_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -341,6 +359,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 1;
                 textView = view.FindViewById<TextView>(Resource.Id.cell2_Text_7col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell2_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -364,6 +384,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 2;
                 textView = view.FindViewById<TextView>(Resource.Id.cell3_Text_7col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell3_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -387,6 +409,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 3;
                 textView = view.FindViewById<TextView>(Resource.Id.cell4_Text_7col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell4_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -410,6 +434,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 4;
                 textView = view.FindViewById<TextView>(Resource.Id.cell5_Text_7col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell5_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -433,6 +459,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 5;
                 textView = view.FindViewById<TextView>(Resource.Id.cell6_Text_7col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell6_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
@@ -456,6 +484,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 index = position * noOfCells + 6;
                 textView = view.FindViewById<TextView>(Resource.Id.cell7_Text_7col);
                 resourceImageView = view.FindViewById<ImageView>(Resource.Id.cell7_Image_7col);
+                textView.Click -= ResourceCell_Click;
+                resourceImageView.Click -= ResourceCell_Click;
 
                 if (ResourceList.Count > index)
                 {
