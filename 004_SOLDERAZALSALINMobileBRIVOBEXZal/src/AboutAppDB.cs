@@ -146,6 +146,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 SPCData = JsonConvert.DeserializeObject<AboutAppData>(apiResponseTask.Result);
                 if (SPCData.d != null && SPCData.d.results != null)
                 {
+                    await MarkItemsDeleteAsync();
                     foreach (AboutAppJSONItem dItem in SPCData.d.results)
                     {
                         item = new AboutApp();
@@ -162,6 +163,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
                         await SaveItemAsync(item);
                     }
+                    await RemoveDeltedItemsAsync();
                 }
             }
             catch (Exception eException)
@@ -200,6 +202,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             if (disposing)
             {
                 handle.Dispose();
+                SyncDB.Close();
                 disposed = true;
             }
         }
