@@ -168,6 +168,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose managed resources.
                     handle.Dispose();
+                    SyncDB?.Close();
 
                     // Note disposing has been done.
                     disposed = true;
