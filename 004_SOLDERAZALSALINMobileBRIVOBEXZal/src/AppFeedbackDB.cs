@@ -211,6 +211,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose managed resources.
                     handle.Dispose();
+                    SyncDB?.Dispose();
 
                     // Note disposing has been done.
                     disposed = true;
