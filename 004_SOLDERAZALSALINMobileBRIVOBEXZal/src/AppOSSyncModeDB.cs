@@ -38,7 +38,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
-                SyncDB = new SQLiteConnection(dbPath);
+                SyncDB = SyncDB ?? new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<AppOSSyncMode>().Wait();
             }
             catch (System.Exception ex)
@@ -207,6 +207,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose managed resources.
                     handle.Dispose();
+                    SyncDB?.Close();
 
                     // Note disposing has been done.
                     disposed = true;
