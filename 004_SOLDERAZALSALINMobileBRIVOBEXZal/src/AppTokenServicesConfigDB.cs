@@ -38,7 +38,9 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SQLiteConnection previousSyncDB = SyncDB;
                 SyncDB = new SQLiteConnection(dbPath);
+                previousSyncDB.Dispose();
                 AsyncDB.CreateTableAsync<AppTokenServicesConfig>().Wait();
             }
             catch (System.Exception ex)
@@ -210,6 +212,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose managed resources.
                     handle.Dispose();
+                    SyncDB.Dispose();
 
                     // Note disposing has been done.
                     disposed = true;
