@@ -89,8 +89,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
         public Task<int> SaveItemAsync(Building item)
 		{
-            // A failed image download during sync ends here. That row keeps IsDelete=1 from the
-            // mark step and is removed by the cleanup.
+            // A failed image download during sync ends here. SyncItems unmarks an existing row
+            // beforehand, so it keeps its stored data through the cleanup.
             if(item.OverlayImageByte==null)
             {
                 return Task.FromResult(0);//don't add building to DB unless the image is synced.
@@ -212,6 +212,10 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                         }
 
 
+                        if (objItem.OverlayImageByte == null)
+                        {
+                            await AsyncDB.ExecuteAsync("update Building set IsDelete=0 where ID=?", objItem.ID);
+                        }
                         await SaveItemAsync(objItem);
                     }
                     await RemoveDeltedItemsAsync();
