@@ -273,6 +273,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 			if (disposing)
 			{
 				handle.Dispose();
+				SyncDB.Close();
 				disposed = true;
 			}
 		}
