@@ -16,6 +16,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
 		readonly SQLiteConnection SyncDB;
         private string dbPath;
+        private static readonly object syncFlagLock = new object();
 
         #region IDisposable Boilerplate
 
@@ -144,6 +145,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
 		{
+			lock(syncFlagLock)
+			{
 			if(Constants.dblckIsContactInfoSyncInProgress==true)
 			{
 				if(!string.IsNullOrEmpty(Constants.dblckStrContactInfoRecentSyncStartTime))
@@ -157,6 +160,9 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 					}
 				}
 			}
+				Constants.dblckIsContactInfoSyncInProgress=true;
+				Constants.dblckStrContactInfoRecentSyncStartTime=DateTime.Now.ToString();
+			}
 			try
 			{
 				// Returning here runs the finally block, which clears the shared flag and start
@@ -166,8 +172,6 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 					return -1;
 				}
 
-				Constants.dblckIsContactInfoSyncInProgress=true;
-				Constants.dblckStrContactInfoRecentSyncStartTime=DateTime.Now.ToString();
 	            // Every row is marked for deletion before the download, so rows the server no
 	            // longer lists are removed after the loop.
 	            await MarkItemsDeleteAsync();
@@ -176,12 +180,12 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            {
 	                //App is Authenticated, call with Authentication
                     ImgList = JsonConvert.DeserializeObject<ContactInformationData>           
-                        (SPOnlineRESTAPI.GetDataAsString(Constants.ContactInformationURL).Result);
+                        (await SPOnlineRESTAPI.GetDataAsString(Constants.ContactInformationURL));
 	            }
 	            else
 	            {
 	                ImgList = JsonConvert.DeserializeObject<ContactInformationData>          
-                        (SPAnonymousRESTAPI.GetDataAsString(Constants.ContactInformationURL).Result);
+                        (await SPAnonymousRESTAPI.GetDataAsString(Constants.ContactInformationURL));
 	            }
 
                 
@@ -280,6 +284,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 			if (disposing)
 			{
 				handle.Dispose();
+				SyncDB.Dispose();
 				disposed = true;
 			}
 		}
