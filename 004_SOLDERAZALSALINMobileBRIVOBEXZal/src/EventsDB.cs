@@ -216,6 +216,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 			if (disposing)
 			{
 				handle.Dispose();
+				SyncDB.Close();
 				disposed = true;
 			}
 		}
