@@ -37,6 +37,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
 
 
+            if (SyncDB == null)
             try
             {
                 SyncDB = new SQLiteConnection(dbPath, true);
@@ -269,8 +270,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         // A derived class should not be able to override this method. 
         public void Dispose()
         {
-            // Only the handle field is released here. AsyncDB and SyncDB are not closed by this
-            // method.
+            // The handle field is released here, and SyncDB is closed. AsyncDB stays open: sqlite-net
+            // shares its pooled connection with every other instance on this file.
             Dispose(true);
 
             // This object will be cleaned up by the Dispose method. 
@@ -289,6 +290,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose safehandle in case of deterministic disposing
                     this.handle.Dispose();
+                    SyncDB?.Close();
                     // The disposed flag is set only on the disposing path, so Dispose(false)
                     // leaves the object undisposed.
                     this.disposed = true;
