@@ -257,7 +257,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         // A derived class should not be able to override this method. 
         public void Dispose()
         {
-            // Only the handle field is released. AsyncDB and SyncDB are not closed here.
+            // Releases the handle field and closes SyncDB. AsyncDB stays open: sqlite-net shares its
+            // pooled connection with every other instance on this file.
             Dispose(true);
 
             // This object will be cleaned up by the Dispose method. 
@@ -276,6 +277,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose safehandle in case of deterministic disposing
                     this.handle.Dispose();
+                    if (SyncDB != null)
+                        SyncDB.Close();
                     // Set only when disposing is true, so Dispose(false) has no effect.
                     this.disposed = true;
                 }
