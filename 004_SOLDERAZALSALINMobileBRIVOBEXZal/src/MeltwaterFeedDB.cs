@@ -37,6 +37,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB?.Close();
                 SyncDB = new SQLiteConnection(dbPath, true);
                 AsyncDB.CreateTableAsync<MeltwaterFeed>().Wait();
             }
@@ -222,7 +223,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         // A derived class should not be able to override this method. 
         public void Dispose()
         {
-            // Only the handle field is released. The connections are not closed here.
+            // Releases the handle field and closes SyncDB. AsyncDB stays open: sqlite-net shares its
+            // pooled connection with every other instance on this file.
             Dispose(true);
 
             // This object will be cleaned up by the Dispose method. 
@@ -241,6 +243,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose safehandle in case of deterministic disposing
                     this.handle.Dispose();
+                    SyncDB?.Close();
                     this.disposed = true;
                 }
             }
