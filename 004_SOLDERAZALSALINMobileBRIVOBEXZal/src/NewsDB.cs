@@ -453,7 +453,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         }
 
         /// <summary>
-        /// This stops at the first result whose PageBody is not the empty string. If none
+        /// This stops at the first result whose PageBody is neither null nor empty. If none
         /// qualifies, the result of the last URL tried is returned.
         /// </summary>
         public async Task<NewsItem> GetMissingNotificationNews(string Title, List<NewsFilterItem> newsFilters)
@@ -469,18 +469,18 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     string[] RURLs = RestURL.Split('#');
                     foreach (string url in RURLs)
                     {
-                        ni = await GetMissingNotificationNews_REST(Title, f.ShortName, url);
+                        ni = await GetMissingNotificationNews_REST(Title, f.ShortName, url) ?? new NewsItem();
                         // A hit on one URL ends the search within this filter. The check after the
                         // loop ends the search across filters.
-                        if (ni.PageBody != "")
+                        if (!String.IsNullOrEmpty(ni.PageBody))
                             break;
                     }
                 }
                 else
                 {
-                    ni = await GetMissingNotificationNews_REST(Title, f.ShortName, RestURL);
+                    ni = await GetMissingNotificationNews_REST(Title, f.ShortName, RestURL) ?? new NewsItem();
                 }
-                if (ni.PageBody != "")
+                if (!String.IsNullOrEmpty(ni.PageBody))
                     break;
             }
             return ni;
@@ -597,7 +597,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                         // Argument order differs from GetMissingNotificationNews_REST. This method
                         // takes the URL second and the tag third.
                         ni = await GetNotificationNews_REST(Title, url, nfi.ShortName, publishDate);
-                        if (ni.PageBody != "")
+                        if (ni != null && !String.IsNullOrEmpty(ni.PageBody))
                         {
                             ResultNewsItem = ni;
                         }
@@ -606,7 +606,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 else
                 {
                     ni = await GetNotificationNews_REST(Title, RestURL, nfi.ShortName, publishDate);
-                    if (ni.PageBody != "")
+                    if (ni != null && !String.IsNullOrEmpty(ni.PageBody))
                     {
                         ResultNewsItem = ni;
                     }
@@ -929,6 +929,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 // Free other state (managed objects).
                 handle.Dispose();
+                SyncDB.Dispose();
                 disposed = true;
             }
         }
