@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using SQLite;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
@@ -20,6 +21,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         SQLiteAsyncConnection AsyncDB;
         SQLiteConnection SyncDB;
         string dbPath = string.Empty;
+        private static readonly object syncGuardLock = new object();
 
         public NewsFiltersDB(string DBPath)
         {
@@ -71,9 +73,10 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         {
             return AsyncDB.Table<NewsFilterItem>().CountAsync();
         }
-        public Task<NewsFilterItem> GetItemAsync(int id)
+        public async Task<NewsFilterItem> GetItemAsync(int id)
         {
-            return AsyncDB.Table<NewsFilterItem>().Where(i => Convert.ToInt32(i.ID) == id).FirstOrDefaultAsync();
+            var items = await AsyncDB.Table<NewsFilterItem>().ToListAsync();
+            return items.FirstOrDefault(i => Convert.ToInt32(i.ID) == id);
         }
         /// <summary>
         /// Upsert by ID. Both branches clear IsDelete, which keeps the row alive through the sweep
@@ -148,14 +151,22 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     }
                 }
             }
+            bool ownsGuard = false;
             try
             {
                 // The guard is raised only after the change check, so a run that finds nothing
                 // never holds it.
                 if (await IsItemsModifiedSinceLastSync())
                 {
-                    Constants.dblckIsNewsFiltersSyncInProgress = true;
-                    Constants.dblckStrNewsFiltersRecentSyncStartTime = DateTime.Now.ToString();
+                    lock (syncGuardLock)
+                    {
+                        if (Constants.dblckIsNewsFiltersSyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrNewsFiltersRecentSyncStartTime)
+                            && DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrNewsFiltersRecentSyncStartTime)).TotalMinutes < 30)
+                            return -1;
+                        Constants.dblckIsNewsFiltersSyncInProgress = true;
+                        Constants.dblckStrNewsFiltersRecentSyncStartTime = DateTime.Now.ToString();
+                        ownsGuard = true;
+                    }
                     // Must run before the saves: rows flagged here and not re-saved are the ones
                     // removed below.
                     await MarkItemsDeleteAsync();
@@ -211,10 +222,12 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             finally
             {
-                // Runs on every exit from the try, including the -1 return for no changes, so the
-                // guard is released each time.
-                Constants.dblckIsNewsFiltersSyncInProgress = false;
-                Constants.dblckStrNewsFiltersRecentSyncStartTime = string.Empty;
+                // Runs on every exit from the try, and releases the guard only when this run raised it.
+                if (ownsGuard)
+                {
+                    Constants.dblckIsNewsFiltersSyncInProgress = false;
+                    Constants.dblckStrNewsFiltersRecentSyncStartTime = string.Empty;
+                }
             }
             return await AsyncDB.Table<NewsFilterItem>().CountAsync();
         }
