@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using SQLite;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
@@ -37,6 +38,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, true);
                 AsyncDB.CreateTableAsync<NewsSettingItem>().Wait();
             }
@@ -63,7 +65,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         }
         public Task<NewsSettingItem> GetItemAsync(int id)
         {
-            return AsyncDB.Table<NewsSettingItem>().Where(i => Convert.ToInt32(i.ID) == id).FirstOrDefaultAsync();
+            return AsyncDB.QueryAsync<NewsSettingItem>("select * from NewsSettingItem where CAST(ID as integer)=?", id).ContinueWith(t => t.Result.FirstOrDefault());
         }
         /// <summary>
         /// Upsert by ID, with IsNew recording whether the row was inserted. Clearing IsDelete here
@@ -259,6 +261,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     //Dispose managed resources.
                     handle.Dispose();
+                    SyncDB?.Dispose();
 
                     //Note disposing has been done.
                     disposed = true;
