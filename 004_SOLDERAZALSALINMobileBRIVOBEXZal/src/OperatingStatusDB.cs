@@ -297,6 +297,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 // Free any other managed objects here.
                 handle.Dispose();
+                SyncDB?.Close();
                 disposed = true;
             }
         }
