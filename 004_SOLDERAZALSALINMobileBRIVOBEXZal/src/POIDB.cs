@@ -209,9 +209,10 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                         {
                             // This is a full replace rather than mark-and-sweep. Every row, course
                             // and classroom rows included, is deleted once the response has a
-                            // results list, then rebuilt below. Without a list, the old rows stay
-                            // and the course and classroom saves below still run.
-                            await AsyncDB.ExecuteAsync("Delete from POI");
+                            // results list and every item has been converted, then rebuilt below.
+                            // Without a list, the old rows stay and the course and classroom saves
+                            // below still run.
+                            List<POI> newItems = new List<POI>();
                             foreach (var item in POIItems.d.results)
                             {
                                 POI p = new POI();
@@ -229,6 +230,11 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                                 // The Title of the item's Location becomes the POI's Location
                                 // string that the location queries match on.
                                 p.Location = item.Location.Title;
+                                newItems.Add(p);
+                            }
+                            await AsyncDB.ExecuteAsync("Delete from POI");
+                            foreach (POI p in newItems)
+                            {
                                 await SaveItemAsync(p);
                             }
                         }
@@ -236,6 +242,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 }
                 catch (Exception ex)
                 {
+                    LogAppException.Add(dbPath, "POIDB", ex.Message, "SyncPOI", ex.ToString());
                 }
                 /*Sync courses and classroom with POI table: on every sync
                  * courses and classrooms are added for each location.
@@ -365,6 +372,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             {
                 // Free any other managed objects here.
                 handle.Dispose();
+                SyncDB.Close();
                 disposed = true;
             }
         }
