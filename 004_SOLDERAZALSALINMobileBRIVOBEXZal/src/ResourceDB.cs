@@ -166,7 +166,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                             R.SequenceNumber = item.Sequence_x0020_Number;
                             // A missing redirect is stored as an empty string.
                             R.RedirectURL = item.RedirectURL != null ? item.RedirectURL.Url : "";
-                            R.IconURL = item.IconURL.Url;
+                            R.IconURL = item.IconURL != null ? item.IconURL.Url : "";
 
                             // A failed icon download is ignored, and the item is saved without
                             // IconByte.
