@@ -34,6 +34,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Close();
                 SyncDB = new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<SystemInformation>().Wait();
             }
@@ -214,7 +215,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         }
 
         /// <summary>
-        /// Releases only the handle field. The SQLite connections are not closed here.
+        /// Releases the handle field and closes SyncDB. AsyncDB stays open: sqlite-net shares its
+        /// pooled connection with every other instance on this file.
         /// </summary>
         public virtual void Dispose(bool disposing)
         {
@@ -223,6 +225,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 if (disposing)
                 {
                     handle.Dispose();
+                    SyncDB.Close();
                     disposed = true;
                 }
             }
