@@ -252,7 +252,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         }
 
         /// <summary>
-        /// Releases only the handle field. The SQLite connections are not closed here.
+        /// Releases the handle field and closes SyncDB. AsyncDB stays open: sqlite-net shares its
+        /// pooled connection with every other instance on this file.
         /// </summary>
         public virtual void Dispose(bool disposing)
         {
@@ -261,6 +262,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 if (disposing)
                 {
                     handle.Dispose();
+                    SyncDB.Close();
                     disposed = true;
                 }
             }
