@@ -36,6 +36,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, storeDateTimeAsTicks: true);
                 AsyncDB.CreateTableAsync<AboutApp>().Wait();
             }

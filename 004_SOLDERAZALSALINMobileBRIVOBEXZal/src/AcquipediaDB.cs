@@ -39,6 +39,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, storeDateTimeAsTicks: true);
                 AsyncDB.CreateTableAsync<Acquipedia>().Wait();
             }
@@ -696,6 +697,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             if (disposing)
             {
                 handle.Dispose();
+                SyncDB.Dispose();
                 disposed = true;
             }
         }

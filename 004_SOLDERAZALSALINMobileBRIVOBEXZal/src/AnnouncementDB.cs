@@ -38,6 +38,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<Announcement>().Wait();
             }
@@ -194,6 +195,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     // Dispose managed resources.
                     handle.Dispose();
+                    SyncDB.Dispose();
 
                     // Note disposing has been done.
                     disposed = true;

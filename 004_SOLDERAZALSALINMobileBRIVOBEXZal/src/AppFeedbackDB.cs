@@ -38,6 +38,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<AppFeedback>().Wait();
             }

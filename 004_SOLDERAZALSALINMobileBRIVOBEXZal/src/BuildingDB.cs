@@ -50,6 +50,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 			// well.
 			try
 			{
+				SyncDB.Dispose();
 				SyncDB = new SQLiteConnection (dbPath);
 				AsyncDB.CreateTableAsync<Building>().Wait ();
 			}
@@ -296,6 +297,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 			if (disposing)
 			{
 				handle.Dispose();
+				SyncDB.Dispose();
 				disposed = true;
 			}
 		}

@@ -48,6 +48,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
 			try
 			{
+				SyncDB.Dispose();
 				SyncDB = new SQLiteConnection (dbPath);
 				AsyncDB.CreateTableAsync<Classroom>().Wait ();
 			}

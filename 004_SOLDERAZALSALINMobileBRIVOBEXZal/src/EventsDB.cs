@@ -47,6 +47,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
 			try
 			{
+				SyncDB.Dispose();
 				SyncDB = new SQLiteConnection (dbPath);
 				AsyncDB.CreateTableAsync<Events>().Wait ();
 			}

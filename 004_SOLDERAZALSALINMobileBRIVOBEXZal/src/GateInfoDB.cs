@@ -169,6 +169,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             if (disposing)
             {
                 handle.Dispose();
+                SyncDB.Dispose();
                 disposed = true;
             }
         }

@@ -165,6 +165,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             if (disposing)
             {
                 handle.Dispose();
+                SyncDB.Dispose();
                 disposed = true;
             }
         }

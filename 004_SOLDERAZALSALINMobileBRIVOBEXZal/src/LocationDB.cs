@@ -39,6 +39,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, true);
                 AsyncDB.CreateTableAsync<Location>().Wait();
             }

@@ -46,6 +46,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, true);
                 AsyncDB.CreateTableAsync<NewsSettingItem>().Wait();
                 AsyncDB.CreateTableAsync<NewsFilterItem>().Wait();

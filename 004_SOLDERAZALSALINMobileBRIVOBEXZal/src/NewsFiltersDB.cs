@@ -42,6 +42,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, true);
                 AsyncDB.CreateTableAsync<NewsFilterItem>().Wait();
             }
@@ -298,6 +299,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 {
                     //Dispose managed resources.
                     handle.Dispose();
+                    SyncDB.Dispose();
 
                     //Note disposing has been done.
                     disposed = true;

@@ -40,6 +40,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
             }
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath, true);
                 AsyncDB.CreateTableAsync<POI>().Wait();
             }

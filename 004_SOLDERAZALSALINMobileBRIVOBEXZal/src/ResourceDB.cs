@@ -35,6 +35,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<Resource>().Wait();
             }
@@ -262,7 +263,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         }
 
         /// <summary>
-        /// Releases only the handle field. The two SQLite connections are not closed here.
+        /// Releases the handle field and closes SyncDB. AsyncDB stays open: sqlite-net shares its
+        /// pooled connection with every other instance on this file.
         /// </summary>
         public virtual void Dispose(bool disposing)
         {
@@ -271,6 +273,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 if (disposing)
                 {
                     handle.Dispose();
+                    SyncDB.Dispose();
                     disposed = true;
                 }
             }

@@ -34,6 +34,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<Schedule>().Wait();
             }

@@ -35,6 +35,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
             try
             {
+                SyncDB.Dispose();
                 SyncDB = new SQLiteConnection(dbPath);
                 AsyncDB.CreateTableAsync<Training>().Wait();
             }
