@@ -159,7 +159,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                             C.Title = item.Title;
                             C.SequenceNumber = item.Sequence_x0020_Number;
                             C.RedirectURL = item.RedirectURL.Url;
-                            C.IconURL = item.IconURL.Url;
+                            C.IconURL = item.IconURL != null ? item.IconURL.Url : "";
 
                             // A failed icon download is ignored, and the item is saved without
                             // IconByte.
