@@ -142,9 +142,9 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     apiResponseTask = SPAnonymousRESTAPI.GetDataAsString(Constants.AboutAppURL);
                 }
 
-                // Blocks on the download. Any network or parse failure ends in the empty catch,
+                // Awaits the download. Any network or parse failure ends in the empty catch,
                 // and the method still returns the row count.
-                SPCData = JsonConvert.DeserializeObject<AboutAppData>(apiResponseTask.Result);
+                SPCData = JsonConvert.DeserializeObject<AboutAppData>(await apiResponseTask);
                 if (SPCData.d != null && SPCData.d.results != null)
                 {
                     await MarkItemsDeleteAsync();

@@ -423,7 +423,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 AcquipediaData SPCData = null;
                 try
                 {
-                    string apiResponse = SPAnonymousRESTAPI.GetDataAsString(SPCDataURL).Result;
+                    string apiResponse = await SPAnonymousRESTAPI.GetDataAsString(SPCDataURL);
                     SPCData = JsonConvert.DeserializeObject<AcquipediaData>(apiResponse);
                     if (SPCData.d != null && SPCData.d.results != null)
                     {
@@ -453,7 +453,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 }
 
                 // Remove the items deleted on the server since the last sync
-                AcquipediaData deletedData = JsonConvert.DeserializeObject<AcquipediaData>(SPAnonymousRESTAPI.GetDataAsString(Constants.AcquipediaDeletedItemsURL + " and (Modified gt '" + lastMod.ToString() + "')").Result);
+                AcquipediaData deletedData = JsonConvert.DeserializeObject<AcquipediaData>(await SPAnonymousRESTAPI.GetDataAsString(Constants.AcquipediaDeletedItemsURL + " and (Modified gt '" + lastMod.ToString() + "')"));
                 if (deletedData.d != null && deletedData.d.results != null)
                 {
                     foreach (AcquipediaJasonItem deletedItem in deletedData.d.results)
@@ -533,7 +533,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                             // Cleared before the fetch, so the IDs of a failed batch are not
                             // carried into the next request.
                             BatchFilterURL = string.Empty;                           
-                            SPCData = JsonConvert.DeserializeObject<AcquipediaData>(SPAnonymousRESTAPI.GetDataAsString(SPCDataURL).Result);
+                            SPCData = JsonConvert.DeserializeObject<AcquipediaData>(await SPAnonymousRESTAPI.GetDataAsString(SPCDataURL));
                             if (SPCData != null && SPCData.d != null && SPCData.d.results != null && SPCData.d.results.Length > 0)
                             {
                                 foreach (AcquipediaJasonItem dItem in SPCData.d.results)
@@ -567,7 +567,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                         SPCDataURL = Constants.AcquipediaModifiedURL;
                         DateTime lastMod = GetLastModified();
                         SPCDataURL = SPCDataURL + " and (Modified gt '" + lastMod.ToString() + "')";
-                        SPCData = JsonConvert.DeserializeObject<AcquipediaData>(SPAnonymousRESTAPI.GetDataAsString(SPCDataURL).Result);
+                        SPCData = JsonConvert.DeserializeObject<AcquipediaData>(await SPAnonymousRESTAPI.GetDataAsString(SPCDataURL));
                         if (SPCData != null && SPCData.d != null && SPCData.d.results != null && SPCData.d.results.Length > 0)
                         {
                             foreach (AcquipediaJasonItem dItem in SPCData.d.results)

@@ -118,7 +118,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 List<AnnouncementJsonItem> RecentDeviceDailyScheduleJSONItems;
                 try
                 {
-                    RecentDeviceDailyScheduleJSONItems = JsonConvert.DeserializeObject<List<AnnouncementJsonItem>>(SPAnonymousRESTAPI.GetDataAsString(Constants.AnnouncementURL).Result);
+                    RecentDeviceDailyScheduleJSONItems = JsonConvert.DeserializeObject<List<AnnouncementJsonItem>>(await SPAnonymousRESTAPI.GetDataAsString(Constants.AnnouncementURL));
                     
                     if (RecentDeviceDailyScheduleJSONItems != null)
                     {

@@ -172,12 +172,12 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            {
 	                //App is Authenticated, call with Authentication
                     ImgList = JsonConvert.DeserializeObject<BuildingData>           
-                        (SPOnlineRESTAPI.GetDataAsString(Constants.BuildingsURL).Result);
+                        (await SPOnlineRESTAPI.GetDataAsString(Constants.BuildingsURL));
 	            }
 	            else
 	            {
 	                ImgList = JsonConvert.DeserializeObject<BuildingData>          
-                        (SPAnonymousRESTAPI.GetDataAsString(Constants.BuildingsURL).Result);
+                        (await SPAnonymousRESTAPI.GetDataAsString(Constants.BuildingsURL));
 	            }
 
 

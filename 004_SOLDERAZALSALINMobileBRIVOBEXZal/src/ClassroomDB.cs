@@ -176,12 +176,12 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            {
 	                //App is Authenticated, call with Authentication
                     ImgList = JsonConvert.DeserializeObject<CData>           
-                        (SPOnlineRESTAPI.GetDataAsString(Constants.ClassroomsURL).Result);
+                        (await SPOnlineRESTAPI.GetDataAsString(Constants.ClassroomsURL));
 	            }
 	            else
 	            {
 	                ImgList = JsonConvert.DeserializeObject<CData>          
-                        (SPAnonymousRESTAPI.GetDataAsString(Constants.ClassroomsURL).Result);
+                        (await SPAnonymousRESTAPI.GetDataAsString(Constants.ClassroomsURL));
 	            }
 
                 

@@ -150,12 +150,12 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            {
 	                //App is Authenticated, call with Authentication
                     ImgList = JsonConvert.DeserializeObject<EventsData>           
-                        (SPOnlineRESTAPI.GetDataAsString(Constants.EventsURL).Result);
+                        (await SPOnlineRESTAPI.GetDataAsString(Constants.EventsURL));
 	            }
 	            else
 	            {
 	                ImgList = JsonConvert.DeserializeObject<EventsData>          
-                        (SPAnonymousRESTAPI.GetDataAsString(Constants.EventsURL).Result);
+                        (await SPAnonymousRESTAPI.GetDataAsString(Constants.EventsURL));
 	            }
 
                 
