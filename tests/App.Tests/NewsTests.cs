@@ -170,6 +170,18 @@ namespace App.Tests
                 Phone.OpenNotification(AndroidHost.Notifications.Count - 1);
                 Phone.Press("Ok");
                 Assert.Contains("== WebViewActivity", Phone.Screen());
+
+                // An article stored without a body is looked for again in its channel, then the site opens.
+                string later = DateTime.UtcNow.AddMinutes(1).ToString("yyyy-MM-ddTHH:mm:ssZ");
+                while (!(AndroidHost.CurrentActivity is HomeActivity))
+                    Phone.Back();
+                Phone.Server.SetList("Pages", "[{\"ID\": \"105\", \"Channel\": \"News\", \"Title\": \"Body Still Being Written\", \"PageBody\": \"\", "
+                    + "\"PublishDate\": \"" + later + "\", \"Modified\": \"" + later + "\", \"AuthorLine\": \"Staff\", \"PageUrl\": \"/news/2026/unwritten.aspx\"}," + pages.TrimStart().Substring(1));
+                Phone.Tap("News");
+                Phone.Tap("newsSettingsButton");
+                Phone.Tap("close3");
+                Phone.Tap("Body Still Being Written");
+                Assert.Contains("== WebViewActivity", Phone.Screen());
             }
             finally
             {
