@@ -17,6 +17,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
 		readonly SQLiteConnection SyncDB;
         private string dbPath;
+        private static readonly object syncFlagLock = new object();
 
         #region IDisposable Boilerplate
 
@@ -140,6 +141,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
 		{
+			lock(syncFlagLock)
+			{
 			if(Constants.dblckIsBuildingSyncInProgress==true)
 			{
 				// An empty start time, or one at least 30 minutes old, lets the sync run despite
@@ -153,6 +156,9 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 					}
 				}
 			}
+				Constants.dblckIsBuildingSyncInProgress=true;
+				Constants.dblckStrBuildingRecentSyncStartTime=DateTime.Now.ToString();
+			}
 			try
 			{
 				// Returning here still runs the finally block, which clears the shared flag and
@@ -162,8 +168,6 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 					return -1;
 				}
 
-				Constants.dblckIsBuildingSyncInProgress=true;
-				Constants.dblckStrBuildingRecentSyncStartTime=DateTime.Now.ToString();
 	            // Marks every row for deletion first. SaveItemAsync unmarks each row the server
 	            // returns, and RemoveDeltedItemsAsync then drops the rest.
 	            await MarkItemsDeleteAsync();

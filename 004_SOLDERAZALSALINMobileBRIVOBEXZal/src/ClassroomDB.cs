@@ -17,6 +17,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
 		readonly SQLiteConnection SyncDB;
         private string dbPath;
+        private static readonly object syncFlagLock = new object();
 
         #region IDisposable Boilerplate
 
@@ -144,6 +145,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
 		{
+			lock(syncFlagLock)
+			{
 			if(Constants.dblckIsClassRoomSyncInProgress==true)
 			{
 				if(!string.IsNullOrEmpty(Constants.dblckStrClassRoomRecentSyncStartTime))
@@ -157,6 +160,9 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 					}
 				}
 			}
+				Constants.dblckIsClassRoomSyncInProgress=true;
+				Constants.dblckStrClassRoomRecentSyncStartTime=DateTime.Now.ToString();
+			}
 			try
 			{
 				// The early return still runs the finally block, which resets the shared flag and
@@ -166,8 +172,6 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 					return -1;
 				}
 
-				Constants.dblckIsClassRoomSyncInProgress=true;
-				Constants.dblckStrClassRoomRecentSyncStartTime=DateTime.Now.ToString();
 	            // All rows are marked first, and only those returned by the server are unmarked by
 	            // SaveItemAsync.
 	            await MarkItemsDeleteAsync();

@@ -19,6 +19,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         SQLiteAsyncConnection AsyncDB = null;
         SQLiteConnection SyncDB = null;
         string dbPath = null;
+        private static readonly object syncFlagLock = new object();
 
         public InfoDB(string DBPath)
         {
@@ -130,6 +131,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
+            lock (syncFlagLock)
+            {
             if (Constants.dblckIsInfoSyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrInfoRecentSyncStartTime))
             {
                 // A set flag is honoured for 30 minutes only. A sync that started 20 minutes ago
@@ -141,18 +144,18 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     return -1;
                 }
             }
+                Constants.dblckIsInfoSyncInProgress = true;
+                Constants.dblckStrInfoRecentSyncStartTime = DateTime.Now.ToString();
+            }
             try
             {
 
-                // The change check runs before the flag is set, so a run that finds no changes
-                // never claims it.
+                // The change check runs after the flag is set, so a run that finds no changes
+                // also claims it until the finally.
                 if (!await IsItemsModifiedSinceLastSync())
                 {
                     return -1;
                 }
-
-                Constants.dblckIsInfoSyncInProgress = true;
-                Constants.dblckStrInfoRecentSyncStartTime = DateTime.Now.ToString();
 
                 // If anything below throws, the delete step is skipped. A failed fetch or parse
                 // therefore never empties the table.

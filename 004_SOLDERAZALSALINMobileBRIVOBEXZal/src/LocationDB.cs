@@ -19,6 +19,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         SQLiteAsyncConnection AsyncDB = null;
         SQLiteConnection SyncDB = null;
         string dbPath = null;
+        private static readonly object syncFlagLock = new object();
 
         public LocationDB(string DBPath)
         {
@@ -130,6 +131,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
+            lock (syncFlagLock)
+            {
             if (Constants.dblckIsLocationSyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrLocationRecentSyncStartTime))
             {
                 // A flag older than 30 minutes is ignored. A run started 29 minutes ago blocks,
@@ -141,17 +144,17 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     return -1;
                 }
             }
+                Constants.dblckIsLocationSyncInProgress = true;
+                Constants.dblckStrLocationRecentSyncStartTime = DateTime.Now.ToString();
+            }
             try
             {
 
-                // Checked before the flag is set, so a no-change run never holds it.
+                // Checked after the flag is set, so a no-change run holds it until the finally.
                 if (!await IsItemsModifiedSinceLastSync())
                 {
                     return -1;
                 }
-
-                Constants.dblckIsLocationSyncInProgress = true;
-                Constants.dblckStrLocationRecentSyncStartTime = DateTime.Now.ToString();
 
                 // If the fetch or parse throws after this point, the delete step is never reached
                 // and no rows are lost.

@@ -20,6 +20,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         SQLiteAsyncConnection AsyncDB;
         SQLiteConnection SyncDB;
         string dbPath = string.Empty;
+        private static readonly object syncFlagLock = new object();
 
         public NewsSettingsDB(string DBPath)
         {
@@ -118,6 +119,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
+            lock (syncFlagLock)
+            {
             // Shared static guard. A missing start time, or one 30 minutes old or more, counts as
             // stale, so a run that never released the guard cannot block syncing indefinitely.
             if (Constants.dblckIsNewsSettingsSyncInProgress)
@@ -131,14 +134,15 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     }
                 }
             }
+                Constants.dblckIsNewsSettingsSyncInProgress = true;
+                Constants.dblckStrNewsSettingsRecentSyncStartTime = DateTime.Now.ToString();
+            }
             try
             {
-                // The change check comes before the guard is raised, so an unchanged list returns
-                // -1 without setting it.
+                // The change check comes after the guard is raised, so an unchanged list returns
+                // -1 with it set until the finally.
                 if (await IsItemsModifiedSinceLastSync())
                 {
-                    Constants.dblckIsNewsSettingsSyncInProgress = true;
-                    Constants.dblckStrNewsSettingsRecentSyncStartTime = DateTime.Now.ToString();
                     // Must come before the saves, or freshly saved rows would be flagged and
                     // swept.
                     await MarkItemsDeleteAsync();

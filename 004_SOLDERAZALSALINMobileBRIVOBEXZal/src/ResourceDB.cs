@@ -18,6 +18,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
         readonly SQLiteConnection SyncDB;
         string dbPath;
+        private static readonly object syncFlagLock = new object();
 
         public ResourceDB(string DBPath)
         {
@@ -119,6 +120,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
+            lock (syncFlagLock)
+            {
             // Shared flags in Constants keep two syncs of this table from overlapping. The flag
             // blocks only while a start time is recorded and recent, and a blocked call is logged.
             if (Constants.dblckIsResourceSyncInProgress)
@@ -133,15 +136,16 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     }
                 }
             }
+                Constants.dblckIsResourceSyncInProgress = true;
+                Constants.dblckStrResourceRecentSyncStartTime = DateTime.Now.ToString();
+            }
             try
             {
 
-                // The change check runs before the flag is set, so the check itself is not
+                // The change check runs after the flag is set, so the check itself is
                 // guarded.
                 if (await IsItemsModifiedSinceLastSync())
                 {
-                    Constants.dblckIsResourceSyncInProgress = true;
-                    Constants.dblckStrResourceRecentSyncStartTime = DateTime.Now.ToString();
                     // Everything is marked first. SaveItemAsync unmarks the rows that are resent,
                     // and the sweep removes the rest. If anything throws before the sweep, the
                     // marks stay until the next full sync.

@@ -17,6 +17,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
         readonly SQLiteConnection SyncDB;
         string dbPath;
+        private static readonly object syncFlagLock = new object();
 
         public SystemInformationDB(string DBPath)
         {
@@ -102,6 +103,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
+            lock (syncFlagLock)
+            {
             if (Constants.dblckIsSystemInformationSyncInProgress)
             {
                 // The flag blocks only while a start time is recorded and recent, and a blocked
@@ -116,15 +119,15 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     }
                 }
             }
+                Constants.dblckIsSystemInformationSyncInProgress = true;
+                Constants.dblckStrSystemInformationRecentSyncStartTime = DateTime.Now.ToString();
+            }
             try
             {
-                // The change check runs before the flag is set, so the check itself is not
+                // The change check runs after the flag is set, so the check itself is
                 // guarded.
                 if (await IsItemsModifiedSinceLastSync())
                 {
-                    Constants.dblckIsSystemInformationSyncInProgress = true;
-                    Constants.dblckStrSystemInformationRecentSyncStartTime = DateTime.Now.ToString();
-
                     SystemInformationData data = null;
                     if (Constants.IsAuthenticationRequiredForACM)
                     {

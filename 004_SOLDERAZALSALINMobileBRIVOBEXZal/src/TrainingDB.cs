@@ -18,6 +18,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
         readonly SQLiteConnection SyncDB;
         string dbPath;
+        private static readonly object syncFlagLock = new object();
 
         public TrainingDB(string DBPath)
         {
@@ -113,6 +114,8 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
+            lock (syncFlagLock)
+            {
             // The flag blocks only while a start time is recorded and recent, and a blocked call
             // is logged.
             if (Constants.dblckIsTrainingSyncInProgress)
@@ -127,15 +130,16 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                     }
                 }
             }
+                Constants.dblckIsTrainingSyncInProgress = true;
+                Constants.dblckStrTrainingRecentSyncStartTime = DateTime.Now.ToString();
+            }
             try
             {
 
-                // The change check runs before the flag is set, so the check itself is not
+                // The change check runs after the flag is set, so the check itself is
                 // guarded.
                 if (await IsItemsModifiedSinceLastSync())
                 {
-                    Constants.dblckIsTrainingSyncInProgress = true;
-                    Constants.dblckStrTrainingRecentSyncStartTime = DateTime.Now.ToString();
                     // Everything is marked first, and saved rows are unmarked. If an error occurs
                     // before the sweep, the marks remain until the next full sync.
                     await MarkItemsDeleteAsync();
