@@ -16,6 +16,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
         readonly SQLiteConnection SyncDB;
         private string dbPath;
+        private static readonly object syncFlagLock = new object();
         System.Runtime.InteropServices.SafeHandle handle = new SafeFileHandle(IntPtr.Zero, false);
         bool disposed = false;
 
@@ -82,23 +83,25 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
-            if (Constants.dblckIsGateInfoSyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrGateInfoRecentSyncStartTime))
-            {
-                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrGateInfoRecentSyncStartTime)).TotalMinutes < 30)
-                {
-                    LogAppException.Add(dbPath, "GateInfoDB", "Avoided db lock", "SyncItems", "Flag -- > " + Constants.dblckIsGateInfoSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrGateInfoRecentSyncStartTime);
-                    return -1;
-                }
-            }
             if (!await IsItemsModifiedSinceLastSync())
             {
                 return -1;
             }
-            try
+            lock (syncFlagLock)
             {
+                if (Constants.dblckIsGateInfoSyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrGateInfoRecentSyncStartTime))
+                {
+                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrGateInfoRecentSyncStartTime)).TotalMinutes < 30)
+                    {
+                        LogAppException.Add(dbPath, "GateInfoDB", "Avoided db lock", "SyncItems", "Flag -- > " + Constants.dblckIsGateInfoSyncInProgress.ToString() + " synctime -->" + Constants.dblckStrGateInfoRecentSyncStartTime);
+                        return -1;
+                    }
+                }
                 Constants.dblckIsGateInfoSyncInProgress = true;
                 Constants.dblckStrGateInfoRecentSyncStartTime = DateTime.Now.ToString();
-
+            }
+            try
+            {
                 GateInfoData data = JsonConvert.DeserializeObject<GateInfoData>(await GetDataAsString(Constants.GateInfoURL));
                 if (data.d != null && data.d.results != null)
                 {

@@ -16,6 +16,7 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         readonly SQLiteAsyncConnection AsyncDB;
         readonly SQLiteConnection SyncDB;
         private string dbPath;
+        private static readonly object syncFlagLock = new object();
         System.Runtime.InteropServices.SafeHandle handle = new SafeFileHandle(IntPtr.Zero, false);
         bool disposed = false;
 
@@ -77,23 +78,25 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
         /// </summary>
         public async Task<int> SyncItems()
         {
-            if (Constants.dblckIsGatewaySyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrGatewayRecentSyncStartTime))
-            {
-                if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrGatewayRecentSyncStartTime)).TotalMinutes < 30)
-                {
-                    LogAppException.Add(dbPath, "GatewayDB", "Avoided db lock", "SyncItems", "Flag -- > " + Constants.dblckIsGatewaySyncInProgress.ToString() + " synctime -->" + Constants.dblckStrGatewayRecentSyncStartTime);
-                    return -1;
-                }
-            }
             if (!await IsItemsModifiedSinceLastSync())
             {
                 return -1;
             }
-            try
+            lock (syncFlagLock)
             {
+                if (Constants.dblckIsGatewaySyncInProgress && !string.IsNullOrEmpty(Constants.dblckStrGatewayRecentSyncStartTime))
+                {
+                    if (DateTime.Now.Subtract(DateTime.Parse(Constants.dblckStrGatewayRecentSyncStartTime)).TotalMinutes < 30)
+                    {
+                        LogAppException.Add(dbPath, "GatewayDB", "Avoided db lock", "SyncItems", "Flag -- > " + Constants.dblckIsGatewaySyncInProgress.ToString() + " synctime -->" + Constants.dblckStrGatewayRecentSyncStartTime);
+                        return -1;
+                    }
+                }
                 Constants.dblckIsGatewaySyncInProgress = true;
                 Constants.dblckStrGatewayRecentSyncStartTime = DateTime.Now.ToString();
-
+            }
+            try
+            {
                 GatewayData data = JsonConvert.DeserializeObject<GatewayData>(await GetDataAsString(Constants.GatewayURL));
                 if (data.d != null && data.d.results != null)
                 {
