@@ -50,6 +50,33 @@ namespace Data.Tests
         }
 
         [Fact]
+        public async Task ItemWithoutItsImageOrIconIsStillKept()
+        {
+            await new BuildingViewModel(Db).GetAllIncrementalItemsAsync();
+            string buildings = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", "Buildings.json"));
+            string resources = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ListServerData", "lists", "Resources.json"));
+            try
+            {
+                // The main building's new overlay image is not there to download.
+                Server.SetList("Buildings", buildings.Replace("building-main.png", "building-missing.png"));
+                Server.SetList("Resources", resources.Replace("\"IconURL\": {\n   \"Url\": \"{server}/images/icon-resource.png\",\n   \"Description\": \"ACQuipedia\"\n  }", "\"IconURL\": null"));
+                Constants.strLastSyncDateTime = "2026-12-05T00:00:00Z";
+
+                var rows = await new BuildingViewModel(Db).GetAllIncrementalItemsAsync();
+                Assert.Equal(0x89, rows.Single(b => b.Name == "Main Building").OverlayImageByte[0]);
+                Assert.Equal(3, rows.Count);
+                var icons = await new ResourceViewModel(Db).GetAllIncrementalItemsAsync();
+                Assert.Equal(5, icons.Count);
+                Assert.Null(icons.Single(r => r.Title == "ACQuipedia").IconByte);
+            }
+            finally
+            {
+                Server.SetList("Buildings", buildings);
+                Server.SetList("Resources", resources);
+            }
+        }
+
+        [Fact]
         public async Task SyncGuardHoldsForThirtyMinutesAndIsLogged()
         {
             try
