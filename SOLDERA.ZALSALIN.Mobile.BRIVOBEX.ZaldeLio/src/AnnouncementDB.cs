@@ -115,25 +115,25 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
                 // both in the current culture.
                 Constants.dblckStrAnnouncementRecentSyncStartTime = DateTime.Now.ToString();
 
-                List<AnnouncementJsonItem> RecentDeviceDailyScheduleJSONItems;
+                List<AnnouncementJsonItem> AnnouncementJSONItems;
                 try
                 {
-                    RecentDeviceDailyScheduleJSONItems = JsonConvert.DeserializeObject<List<AnnouncementJsonItem>>(await SPAnonymousRESTAPI.GetDataAsString(Constants.AnnouncementURL));
+                    AnnouncementJSONItems = JsonConvert.DeserializeObject<List<AnnouncementJsonItem>>(await SPAnonymousRESTAPI.GetDataAsString(Constants.AnnouncementURL));
                     
-                    if (RecentDeviceDailyScheduleJSONItems != null)
+                    if (AnnouncementJSONItems != null)
                     {
                         // Wiped only once the new list is in hand, so a failed fetch keeps the old rows.
                         await DeleteAllItems();
                         int SequenceNumber = 0;
-                        foreach (var item in RecentDeviceDailyScheduleJSONItems)
+                        foreach (var item in AnnouncementJSONItems)
                         {
                             // A failed insert skips only that item.
                             try
                             {
-                                Announcement RecentDeviceDailySchedule = new Announcement();
-                                RecentDeviceDailySchedule.HTMLContent = item.announcementHTML;
-                                RecentDeviceDailySchedule.SequenceNumber = SequenceNumber;
-                                await SaveItemAsync(RecentDeviceDailySchedule);
+                                Announcement announcement = new Announcement();
+                                announcement.HTMLContent = item.announcementHTML;
+                                announcement.SequenceNumber = SequenceNumber;
+                                await SaveItemAsync(announcement);
                             }
                             catch { }
                             // This is incremented even when the insert failed, so numbers keep

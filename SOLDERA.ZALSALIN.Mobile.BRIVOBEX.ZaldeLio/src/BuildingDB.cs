@@ -171,25 +171,25 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            // Marks every row for deletion first. SaveItemAsync unmarks each row the server
 	            // returns, and RemoveDeltedItemsAsync then drops the rest.
 	            await MarkItemsDeleteAsync();
-				BuildingData ImgList = null;
+				BuildingData ListData = null;
 	            if(Constants.IsAuthenticationRequiredForACM)
 	            {
 	                //App is Authenticated, call with Authentication
-                    ImgList = JsonConvert.DeserializeObject<BuildingData>           
+                    ListData = JsonConvert.DeserializeObject<BuildingData>           
                         (await SPOnlineRESTAPI.GetDataAsString(Constants.BuildingsURL));
 	            }
 	            else
 	            {
-	                ImgList = JsonConvert.DeserializeObject<BuildingData>          
+	                ListData = JsonConvert.DeserializeObject<BuildingData>          
                         (await SPAnonymousRESTAPI.GetDataAsString(Constants.BuildingsURL));
 	            }
 
 
                 // With no d or results, nothing is saved and the cleanup is skipped, so all rows
                 // stay marked until a later sync.
-                if (ImgList.d != null && ImgList.d.results != null)
+                if (ListData.d != null && ListData.d.results != null)
                 {
-                    foreach (BuildingJasonItem item in ImgList.d.results)
+                    foreach (BuildingJasonItem item in ListData.d.results)
                     {
                         Building objItem = new Building();
                         objItem.ID = item.ID;
@@ -252,20 +252,20 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 				// quotes.
 				string strRestURL=Constants.BuildingsURL+Constants.strIsModifiedSinceLastSyncDateTime+"'"+Constants.strLastSyncDateTime+"'";
 
-				BuildingData ImgList = null;
+				BuildingData ListData = null;
 				if(Constants.IsAuthenticationRequiredForACM)
 				{
 					//App is Authenticated, call with Onlien Authentication
-					ImgList = JsonConvert.DeserializeObject<BuildingData>(
+					ListData = JsonConvert.DeserializeObject<BuildingData>(
 						await SPOnlineRESTAPI.GetDataAsString(strRestURL));
 				}
 				else
 				{
-					ImgList = JsonConvert.DeserializeObject<BuildingData>(
+					ListData = JsonConvert.DeserializeObject<BuildingData>(
 						await SPAnonymousRESTAPI.GetDataAsString(strRestURL));
 				}
                 
-				if (ImgList.d!=null && ImgList.d.results.Length>0)
+				if (ListData.d!=null && ListData.d.results.Length>0)
 				{
 					IsModified=true;				
 				}

@@ -175,16 +175,16 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            // All rows are marked first, and only those returned by the server are unmarked by
 	            // SaveItemAsync.
 	            await MarkItemsDeleteAsync();
-				CData ImgList = null;
+				CData ListData = null;
 	            if(Constants.IsAuthenticationRequiredForACM)
 	            {
 	                //App is Authenticated, call with Authentication
-                    ImgList = JsonConvert.DeserializeObject<CData>           
+                    ListData = JsonConvert.DeserializeObject<CData>           
                         (await SPOnlineRESTAPI.GetDataAsString(Constants.ClassroomsURL));
 	            }
 	            else
 	            {
-	                ImgList = JsonConvert.DeserializeObject<CData>          
+	                ListData = JsonConvert.DeserializeObject<CData>          
                         (await SPAnonymousRESTAPI.GetDataAsString(Constants.ClassroomsURL));
 	            }
 
@@ -192,10 +192,10 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
 
                 // With no d or results, the cleanup is skipped and the rows stay marked.
-                if (ImgList.d != null && ImgList.d.results != null)
+                if (ListData.d != null && ListData.d.results != null)
                 {
                     Classroom objItem = null;
-                    foreach (ClassroomsListItem item in ImgList.d.results)
+                    foreach (ClassroomsListItem item in ListData.d.results)
                     {
                         objItem = new Classroom();
                         // ID arrives as a string. A non-numeric value throws, the outer catch ends
@@ -231,21 +231,21 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 			{
 				string strRestURL=Constants.ClassroomsURL+Constants.strIsModifiedSinceLastSyncDateTime+"'"+Constants.strLastSyncDateTime+"'";
 
-				CData ImgList = null;
+				CData ListData = null;
 				if(Constants.IsAuthenticationRequiredForACM)
 				{
 					//App is Authenticated, call with Onlien Authentication
-					ImgList = JsonConvert.DeserializeObject<CData>(
+					ListData = JsonConvert.DeserializeObject<CData>(
 						await SPOnlineRESTAPI.GetDataAsString(strRestURL));
 				}
 				else
 				{
-					ImgList = JsonConvert.DeserializeObject<CData>(
+					ListData = JsonConvert.DeserializeObject<CData>(
 						await SPAnonymousRESTAPI.GetDataAsString(strRestURL));
 				}
                 
 				// Null results throw inside the try, and the method returns false.
-				if (ImgList.d!=null && ImgList.d.results.Length>0)
+				if (ListData.d!=null && ListData.d.results.Length>0)
 				{
 					IsModified=true;				
 				}

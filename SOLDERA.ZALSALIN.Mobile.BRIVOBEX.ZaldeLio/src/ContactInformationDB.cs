@@ -176,16 +176,16 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            // Every row is marked for deletion before the download, so rows the server no
 	            // longer lists are removed after the loop.
 	            await MarkItemsDeleteAsync();
-				ContactInformationData ImgList = null;
+				ContactInformationData ListData = null;
 	            if(Constants.IsAuthenticationRequiredForACM)
 	            {
 	                //App is Authenticated, call with Authentication
-                    ImgList = JsonConvert.DeserializeObject<ContactInformationData>           
+                    ListData = JsonConvert.DeserializeObject<ContactInformationData>           
                         (await SPOnlineRESTAPI.GetDataAsString(Constants.ContactInformationURL));
 	            }
 	            else
 	            {
-	                ImgList = JsonConvert.DeserializeObject<ContactInformationData>          
+	                ListData = JsonConvert.DeserializeObject<ContactInformationData>          
                         (await SPAnonymousRESTAPI.GetDataAsString(Constants.ContactInformationURL));
 	            }
 
@@ -194,10 +194,10 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
                 // Without d or results, nothing is saved, the cleanup is skipped, and all rows
                 // stay marked.
-                if (ImgList.d != null && ImgList.d.results != null)
+                if (ListData.d != null && ListData.d.results != null)
                 {
                     ContactInformation objItem = null;
-                    foreach (ContactInformationItem item in ImgList.d.results)
+                    foreach (ContactInformationItem item in ListData.d.results)
                     {
                         objItem = new ContactInformation();
                         objItem.ID=item.ID;
@@ -237,22 +237,22 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 				// quotes.
 				string strRestURL=Constants.ContactInformationURL+Constants.strIsModifiedSinceLastSyncDateTime+"'"+Constants.strLastSyncDateTime+"'";
 
-				ContactInformationData ImgList = null;
+				ContactInformationData ListData = null;
 				if(Constants.IsAuthenticationRequiredForACM)
 				{
 					//App is Authenticated, call with Onlien Authentication
-					ImgList = JsonConvert.DeserializeObject<ContactInformationData>(
+					ListData = JsonConvert.DeserializeObject<ContactInformationData>(
 						await SPOnlineRESTAPI.GetDataAsString(strRestURL));
 				}
 				else
 				{
-					ImgList = JsonConvert.DeserializeObject<ContactInformationData>(
+					ListData = JsonConvert.DeserializeObject<ContactInformationData>(
 						await SPAnonymousRESTAPI.GetDataAsString(strRestURL));
 				}
                 
 				// Null results throw inside the try, and the method returns false, which skips the
 				// sync.
-				if (ImgList.d!=null && ImgList.d.results.Length>0)
+				if (ListData.d!=null && ListData.d.results.Length>0)
 				{
 					IsModified=true;				
 				}

@@ -145,16 +145,16 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 	            // All rows are marked first, and SaveItemAsync unmarks each one the server
 	            // returns.
 	            await MarkItemsDeleteAsync();
-				EventsData ImgList = null;
+				EventsData ListData = null;
 	            if(Constants.IsAuthenticationRequiredForACM)
 	            {
 	                //App is Authenticated, call with Authentication
-                    ImgList = JsonConvert.DeserializeObject<EventsData>           
+                    ListData = JsonConvert.DeserializeObject<EventsData>           
                         (await SPOnlineRESTAPI.GetDataAsString(Constants.EventsURL));
 	            }
 	            else
 	            {
-	                ImgList = JsonConvert.DeserializeObject<EventsData>          
+	                ListData = JsonConvert.DeserializeObject<EventsData>          
                         (await SPAnonymousRESTAPI.GetDataAsString(Constants.EventsURL));
 	            }
 
@@ -162,10 +162,10 @@ namespace SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio
 
 
                 // With no d or results, the cleanup is skipped and every row stays marked.
-                if (ImgList.d != null && ImgList.d.results != null)
+                if (ListData.d != null && ListData.d.results != null)
                 {
                     Events objItem = null;
-                    foreach (EventsJsonItem item in ImgList.d.results)
+                    foreach (EventsJsonItem item in ListData.d.results)
                     {
                         objItem = new Events();
                         objItem.ID = item.ID;
