@@ -30,10 +30,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                         }
                     }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 // Copy failures are passed on to the caller, and a partly written file can remain.
-                string strMessage = ex.Message;
                 throw;
             }
         }
