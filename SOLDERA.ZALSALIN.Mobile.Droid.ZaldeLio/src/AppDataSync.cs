@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using Android.OS;
 using SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio;
@@ -38,10 +39,10 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     return;
                 }
                 var strLastSyncDateTime = ZaldeLioConstants.getStringPreference(ZaldeLioConstants.ApplicationContext, ZaldeLioConstants.LastSync);
-                // The stored value is parsed with the current culture and rewritten in a fixed
-                // layout whose trailing Z is a literal character. For example "3/4/2020 1:05:09
-                // PM" becomes "2020-03-04T13:05:09Z", with no time-zone conversion.
-                if (!string.IsNullOrEmpty(strLastSyncDateTime)) { Constants.strLastSyncDateTime = DateTime.Parse(strLastSyncDateTime).ToString("yyyy-MM-ddTHH:mm:ssZ"); }
+                // The stored local time is parsed with the invariant culture it was written in and
+                // converted to UTC, the time the trailing Z names. For example "03/04/2020
+                // 13:05:09" on a device at UTC+1 becomes "2020-03-04T12:05:09Z".
+                if (!string.IsNullOrEmpty(strLastSyncDateTime)) { Constants.strLastSyncDateTime = DateTime.Parse(strLastSyncDateTime, CultureInfo.InvariantCulture).ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture); }
                 
                 
                 // Set before any step runs and cleared only in the outer finally, so it stays true
@@ -645,9 +646,9 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
 
                 CurrentProgressInPercentage = 100;
 
-                // Stored with the current culture's default format. Line 27 parses it back with
-                // DateTime.Parse under the same culture.
-                ZaldeLioConstants.setStringPreference(ZaldeLioConstants.ApplicationContext, ZaldeLioConstants.LastSync, DateTime.Now.ToString());
+                // Stored with the invariant culture, so a later change of the device's locale
+                // still parses it back at the start of the next run.
+                ZaldeLioConstants.setStringPreference(ZaldeLioConstants.ApplicationContext, ZaldeLioConstants.LastSync, DateTime.Now.ToString(CultureInfo.InvariantCulture));
                 // Reached only when nothing threw outside the per-step handlers, because a step
                 // failure is caught inside its own step.
                 ZaldeLioConstants.setStringPreference(ZaldeLioConstants.ApplicationContext, "IsFirstTimeLoad", "False");

@@ -50,11 +50,11 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 if (NewsList != null)
                 {
                     // Zero or negative is treated as one article per row, which also avoids a
-                    // division by zero below.
+                    // division by zero below. A last row that is not full still counts.
                     if (noOfCells <= 1)
                         return NewsList.Count;
                     else
-                        return NewsList.Count / noOfCells;
+                        return (NewsList.Count + noOfCells - 1) / noOfCells;
                 }
 
                 return 0;
@@ -123,6 +123,13 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     if (ZaldeLioConstants.NewsVisitedItems.Contains(item.PageUrl))
                     {
                         Set_SelectedCell(item, cardView, view.FindViewById<TextView>(Resource.Id.titleTextView));
+                    }
+                    else
+                    {
+                        // A reused row may still be grey from the read article it showed before.
+                        View titleParent = (View)view.FindViewById<TextView>(Resource.Id.titleTextView).Parent;
+                        ((View)titleParent.Parent).SetBackgroundColor(Color.Transparent);
+                        titleParent.SetBackgroundColor(Color.Transparent);
                     }
 
                     // The badge is set after the read-state shading, and SetBadge hides the card

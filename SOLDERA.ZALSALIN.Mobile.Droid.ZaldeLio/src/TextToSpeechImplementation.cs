@@ -28,7 +28,6 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     // The engine starts asynchronously. The Speak call below can fail before it is
                     // ready, and OnInit then replays sentence Index - 1.
                     ZaldeLioConstants.speaker = new TextToSpeech(Application.Context, this);
-                    ZaldeLioConstants.speaker.SetLanguage(Java.Util.Locale.Us);
                 }
 
                 ZaldeLioConstants.speaker.SetOnUtteranceCompletedListener(this);
@@ -65,6 +64,8 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
         {
             if (status.Equals(OperationResult.Success))
             {
+                // The language can only be set once the engine is ready.
+                ZaldeLioConstants.speaker.SetLanguage(Java.Util.Locale.Us);
                 string strUttereanceID = "tts";
                 if (ZaldeLioConstants.SpeechUtteranceCount > 0)
                     ZaldeLioConstants.speaker.Speak(ZaldeLioConstants.SpeechSentences[ZaldeLioConstants.SpeechUtteranceIndex - 1],

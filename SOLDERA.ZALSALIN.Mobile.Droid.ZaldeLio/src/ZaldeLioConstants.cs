@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
@@ -521,7 +522,7 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                     ZaldeLioConstants.setStringPreference(ZaldeLioConstants.ApplicationContext, "IsFirstTimeLoad", "false");
                     // Backdating LastSync by a day makes the next SyncAppData call see it as
                     // overdue.
-                    ZaldeLioConstants.setStringPreference(ZaldeLioConstants.ApplicationContext, ZaldeLioConstants.LastSync, DateTime.Now.AddDays(-1).ToString());
+                    ZaldeLioConstants.setStringPreference(ZaldeLioConstants.ApplicationContext, ZaldeLioConstants.LastSync, DateTime.Now.AddDays(-1).ToString(CultureInfo.InvariantCulture));
 
                     // Operating status, announcements and events are awaited one after another on
                     // this thread. News and the full refresh are fire-and-forget, so
@@ -561,11 +562,11 @@ namespace SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio
                 // Syncs when at least SyncDuration minutes (30 by default) have passed.
                 // getStringPreference returns an empty string rather than null, so an empty value
                 // reaches Convert.ToDateTime and throws; the catch ignores it and no sync happens.
-                if (strLastSync == null || (DateTime.Now.Subtract(Convert.ToDateTime(strLastSync)).TotalMinutes >= ZaldeLioConstants.SyncDuration))
+                if (strLastSync == null || (DateTime.Now.Subtract(Convert.ToDateTime(strLastSync, CultureInfo.InvariantCulture)).TotalMinutes >= ZaldeLioConstants.SyncDuration))
                 {
                     // A sync already marked running is overridden once the last sync is older than
                     // twice SyncDuration, 60 minutes by default.
-                    if (ZaldeLioConstants.IsAppSyncInstanceRunning == false || DateTime.Now.Subtract(Convert.ToDateTime(strLastSync)).TotalMinutes > (2 * ZaldeLioConstants.SyncDuration))
+                    if (ZaldeLioConstants.IsAppSyncInstanceRunning == false || DateTime.Now.Subtract(Convert.ToDateTime(strLastSync, CultureInfo.InvariantCulture)).TotalMinutes > (2 * ZaldeLioConstants.SyncDuration))
                     {
                         Task.Run(() => AppDataSync.SyncAnnouncements(false)).Wait();
                         Task.Run(() => AppDataSync.SyncEvents(false)).Wait();

@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
+using Android.Views;
 using Android.Webkit;
+using Android.Widget;
 using SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio;
 using SQLite;
 using Xunit;
+using NewsItem = SOLDERA.ZALSALIN.Mobile.BRIVOBEX.ZaldeLio.NewsItem;
 
 namespace App.Tests
 {
@@ -53,6 +56,36 @@ namespace App.Tests
 
             Phone.Back();
             Assert.Matches("LinearLayout background #FFDDDDDD\\s+RelativeLayout background #FFDDDDDD\\s+titleTextView TextView \"Campus Hours", Phone.Screen());
+        }
+
+        [Fact]
+        public void RowsHoldEveryArticleAndOnlyReadOnesAreGrey()
+        {
+            var read = new NewsItem { ID = "1", Title = "Read Before", Tag = "ZALSALIN News", PageUrl = "/news/read-before.aspx" };
+            var unread = new NewsItem { ID = "2", Title = "Not Read Yet", Tag = "ZALSALIN News", PageUrl = "/news/not-read-yet.aspx" };
+            ZaldeLioConstants.NewsVisitedItems.Add(read.PageUrl);
+            try
+            {
+                AndroidHost.Run(() =>
+                {
+                    // Three articles at two a row take two rows.
+                    var adapter = new NewsListAdapter(AndroidHost.CurrentActivity, new List<NewsItem> { read, unread, unread }) { noOfCells = 2 };
+                    Assert.Equal(2, adapter.Count);
+
+                    // Android hands the grey row of a read article back for an unread one.
+                    adapter.noOfCells = 1;
+                    View row = adapter.GetView(0, null, null);
+                    var title = row.FindViewById<TextView>(Resource.Id.titleTextView);
+                    Assert.NotEqual(0, ((View)title.Parent).BackgroundColor);
+                    adapter.NewsList = new List<NewsItem> { unread };
+                    Assert.Same(row, adapter.GetView(0, row, null));
+                    Assert.Equal(("Not Read Yet", 0, 0), (title.Text, ((View)title.Parent).BackgroundColor, ((View)title.Parent.Parent).BackgroundColor));
+                });
+            }
+            finally
+            {
+                ZaldeLioConstants.NewsVisitedItems.Remove(read.PageUrl);
+            }
         }
 
         [Fact]

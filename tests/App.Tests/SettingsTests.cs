@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -85,6 +86,45 @@ namespace App.Tests
             }
             finally
             {
+                Phone.Server.SetList("Info", info);
+            }
+        }
+
+        [Fact]
+        public void OnDemandSyncTakesWhatChangedSinceTheLastSyncInAnyZoneOrLocale()
+        {
+            string info = ServedList("Info");
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            CultureInfo culture = CultureInfo.DefaultThreadCurrentCulture;
+            void ServeInfoChangedAt(string title, DateTime modified) => Phone.Server.SetList("Info", info.TrimEnd().TrimEnd(']') + ", {\"ID\": 10, \"Title\": \"" + title
+                + "\", \"Sequence_x0020_Number\": 10, \"IsActive\": 1, \"RedirectURL\": {\"Url\": \"{server}/info\"}, \"Modified\": \"" + modified.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture) + "\"}]");
+            int Stored(string title)
+            {
+                Phone.Tap("Sync App Data On-Demand");
+                Phone.Press("Sync");
+                using (var db = new SQLiteConnection(ZaldeLioConstants.DBPath))
+                    return db.ExecuteScalar<int>("select count(*) from Info where Title = ?", title);
+            }
+            try
+            {
+                // The last sync was two hours ago on a device at UTC+3; the item changed an hour ago.
+                Environment.SetEnvironmentVariable("TZ", "Etc/GMT-3");
+                TimeZoneInfo.ClearCachedData();
+                ZaldeLioConstants.setStringPreference(Application.Context, ZaldeLioConstants.LastSync, DateTime.Now.AddHours(-2).ToString(CultureInfo.InvariantCulture));
+                ServeInfoChangedAt("Cost Analysis", DateTime.UtcNow.AddHours(-1));
+                Phone.Tap("Settings");
+                Assert.Equal(1, Stored("Cost Analysis"));
+
+                // The device's locale changed since that sync.
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+                ServeInfoChangedAt("Earned Value", DateTime.UtcNow.AddDays(1));
+                Assert.Equal(1, Stored("Earned Value"));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
                 Phone.Server.SetList("Info", info);
             }
         }

@@ -1,6 +1,7 @@
 using System.Linq;
 using Android.App;
 using Android.Widget;
+using SOLDERA.ZALSALIN.Mobile.Droid.ZaldeLio;
 using Xunit;
 
 namespace App.Tests
@@ -26,6 +27,7 @@ namespace App.Tests
             Phone.Tap("123456789");
             string[] sentences = { "ZaldeLio brings news, campus information and the ACQuipedia to your phone. Version 3.2.", "Questions go to the D A U help desk." };
             Assert.Equal(sentences, SpokenSince(spoken));
+            Assert.Same(Java.Util.Locale.Us, ZaldeLioConstants.speaker.Language);
             var button = AndroidHost.Run(() => about.FindViewById<ImageButton>(123456789));
             Assert.Equal("speaker", Device.Phone.ImageName(button.ImageResource));
 

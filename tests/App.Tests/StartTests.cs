@@ -50,7 +50,7 @@ namespace App.Tests
                     db.Execute("create table Marker (Id integer)");
                     db.Execute("insert into Marker (Id) values (?)", 1);
                 }
-                string lastSync = DateTime.Now.AddMinutes(-45).ToString();
+                string lastSync = DateTime.Now.AddMinutes(-45).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 File.WriteAllText(Directory.GetFiles(Path.Combine(dataDir, "shared_prefs"))[0], prefs.Replace(Pref(prefs, "LastSync"), lastSync));
 
                 string later = RunDevice("wait\nquit\n", dataDir);

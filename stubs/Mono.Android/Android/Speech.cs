@@ -44,10 +44,16 @@ namespace Android.Speech.Tts
 
         public bool IsSpeaking { get; private set; }
 
+        /// <summary>The language texts are spoken in; null until one is set.</summary>
+        public Java.Util.Locale Language { get; private set; }
+
         /// <summary>Fails until the engine is bound.</summary>
         public LanguageAvailableResult SetLanguage(Java.Util.Locale loc)
         {
-            return ready ? LanguageAvailableResult.CountryAvailable : LanguageAvailableResult.NotSupported;
+            if (!ready)
+                return LanguageAvailableResult.NotSupported;
+            Language = loc;
+            return LanguageAvailableResult.CountryAvailable;
         }
 
         public OperationResult SetOnUtteranceCompletedListener(IOnUtteranceCompletedListener listener)

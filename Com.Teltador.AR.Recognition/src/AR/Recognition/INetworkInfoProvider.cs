@@ -7,6 +7,10 @@ namespace Com.Teltador.AR.Recognition {
 	public partial interface INetworkInfoProvider : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.recognition']/interface[@name='INetworkInfoProvider']/method[@name='isConnectionAvailable' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		/// <summary>
+		/// Java passes an Android Context. The result crosses JNI as Z in the signature, so the
+		/// managed return type must stay bool.
+		/// </summary>
 		[Register ("isConnectionAvailable", "(Landroid/content/Context;)Z", "GetIsConnectionAvailable_Landroid_content_Context_Handler:Com.Teltador.AR.Recognition.INetworkInfoProviderInvoker, Com.Teltador.AR.Recognition")]
 		bool IsConnectionAvailable (global::Android.Content.Context p0);
 
